@@ -1,0 +1,22 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace crs
+{
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct HashCombiner
+	{
+		private long value;
+	}
+
+	/// <summary>
+	/// 24 bytes are reserved, but only the first 8 are reachable through the field.
+	/// </summary>
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
+	internal struct SourceLocation
+	{
+		private long value;
+	}
+}

@@ -1,0 +1,20 @@
+using vc.cppcli.attributes.k;
+using vc.cppcli.attributes.q;
+using System;
+using Microsoft.VisualBasic;
+
+namespace vc.cppcli.attributes.k
+{
+    using System;
+    
+    /// <summary>
+    /// AllowMultiple lets one assembly list several prefixes, one attribute each.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    internal class CppInlineNamespaceAttribute : Attribute
+    {
+        public CppInlineNamespaceAttribute(string prefix)
+        {
+        }
+    }
+}
