@@ -32,7 +32,7 @@ internal partial class Module1
 
     internal static unsafe void FillGridToNative(ref Autodesk.Revit.Proxy.DB.FillGridProxy managedObj, FillGrid** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        cs_marshal_2_native_class_implicit_FillGridProxy(managedObj, nativeObj, convParam);
+        ConvertFillGridToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void UvToNative(ref Autodesk.Revit.Proxy.DB.UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -54,7 +54,7 @@ internal partial class Module1
 
     internal static unsafe void FillPatternToNative(ref Autodesk.Revit.Proxy.DB.FillPatternProxy managedObj, FillPattern** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        cs_marshal_2_native_class_implicit_FillPatternProxy(managedObj, nativeObj, convParam);
+        ConvertFillPatternToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void StringToNative(ref string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
@@ -92,7 +92,7 @@ internal partial class Module1
     {
         // Builds a new managed string from the native characters, so the result does not depend on
         // the AString after this call.
-        managedObj = new string(cs_wrapper_DllString_ToCharString_DLL_1(nativeObj));
+        managedObj = new string(GetStringChars(nativeObj));
     }
 
     internal static unsafe void FillGridFromNative(FillGridHandle* nativeObj, ref Autodesk.Revit.Proxy.DB.FillGridProxy managedObj)
@@ -104,7 +104,7 @@ internal partial class Module1
         }
         else
         {
-            cs_marshal_2_managed_array_empty_implicit_FillGridProxy(nativeObj, ref managedObj);
+            ConvertFillGridFromNative(nativeObj, ref managedObj);
         }
     }
 
@@ -227,7 +227,7 @@ internal partial class Module1
 
     internal static unsafe void BackgroundSettingsToNative(ref Autodesk.Revit.Proxy.DB.BackgroundSettingsProxy managedObj, BackgroundSettings** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        cs_marshal_2_native_class_implicit_BackgroundSettingsProxy(managedObj, nativeObj, convParam);
+        ConvertBackgroundSettingsToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void RenderingImageExposureSettingsFromNative(RenderingImageExposureSettings* nativeObj, ref Autodesk.Revit.Proxy.DB.RenderingImageExposureSettingsProxy managedObj)
@@ -237,7 +237,7 @@ internal partial class Module1
 
     internal static unsafe void RenderingImageExposureSettingsToNative(ref Autodesk.Revit.Proxy.DB.RenderingImageExposureSettingsProxy managedObj, RenderingImageExposureSettings** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        cs_marshal_2_native_class_implicit_RenderingImageExposureSettingsProxy(managedObj, nativeObj, convParam);
+        ConvertRenderingImageExposureSettingsToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void RenderingQualitySettingsFromNative(RenderingQualitySettings* nativeObj, ref Autodesk.Revit.Proxy.DB.RenderingQualitySettingsProxy managedObj)
@@ -247,7 +247,7 @@ internal partial class Module1
 
     internal static unsafe void RenderingQualitySettingsToNative(ref Autodesk.Revit.Proxy.DB.RenderingQualitySettingsProxy managedObj, RenderingQualitySettings** nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        cs_marshal_2_native_class_implicit_RenderingQualitySettingsProxy(managedObj, nativeObj, convParam);
+        ConvertRenderingQualitySettingsToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void OutlineFromNative(Outline* nativeObj, ref Autodesk.Revit.Proxy.DB.OutlineProxy managedObj)
@@ -348,8 +348,8 @@ internal partial class Module1
         ViewDisplayBackground* handle = *(ViewDisplayBackground**)h;
         if (handle != null)
         {
-            cs_wrapper_ViewDisplayBackground_Dispose_ViewDisplayBackground(handle);
-            ViewDisplayBackground_Delete((void*)handle);
+            DestructViewDisplayBackground(handle);
+            FreeViewDisplayBackground((void*)handle);
         }
         *(long*)h = 0L;
     }
@@ -414,8 +414,8 @@ internal partial class Module1
         RenderingQualitySettings* handle = *(RenderingQualitySettings**)h;
         if (handle != null)
         {
-            cs_wrapper_RenderingQualitySettings_Dispose_RenderingQualitySettings(handle);
-            OperatorDelete((void*)handle, 232ul);
+            DestructRenderingQualitySettings(handle);
+            delete((void*)handle, 232ul);
         }
         *(long*)h = 0L;
     }
@@ -448,8 +448,8 @@ internal partial class Module1
         RenderingImageExposureSettings* handle = *(RenderingImageExposureSettings**)h;
         if (handle != null)
         {
-            cs_wrapper_RenderingImageExposureSettings_Dispose_RenderingImageExposureSettings(handle);
-            OperatorDelete((void*)handle, 112ul);
+            DestructRenderingImageExposureSettings(handle);
+            delete((void*)handle, 112ul);
         }
         *(long*)h = 0L;
     }
@@ -483,8 +483,8 @@ internal partial class Module1
         FillGrid* handle = *(FillGrid**)h;
         if (handle != null)
         {
-            cs_wrapper_FillGrid_Dispose_FillGrid(handle);
-            FillGrid_Delete((void*)handle);
+            DestructFillGrid(handle);
+            FreeFillGrid((void*)handle);
         }
         *(long*)h = 0L;
     }
@@ -504,7 +504,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeScreenRectangle(ScreenRectangleHandle* h)
     {
-        OperatorDelete((void*)(*(long*)h), 16ul);
+        delete((void*)(*(long*)h), 16ul);
         *(long*)h = 0L;
     }
 
@@ -528,7 +528,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPosition_Dispose_DirectContext3DVertexStreamPosition(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -561,7 +561,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPositionNormal_Dispose_DirectContext3DVertexStreamPositionNormal(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -594,7 +594,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPositionNormalColored_Dispose_DirectContext3DVertexStreamPositionNormalColored(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -627,7 +627,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPositionColored_Dispose_DirectContext3DVertexStreamPositionColored(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -660,7 +660,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DIndexStreamTriangle_Dispose_DirectContext3DIndexStreamTriangle(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -693,7 +693,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DIndexStreamPoint_Dispose_DirectContext3DIndexStreamPoint(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -726,7 +726,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DIndexStreamLine_Dispose_DirectContext3DIndexStreamLine(handle);
-            OperatorDelete((void*)handle, 24ul);
+            delete((void*)handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -755,7 +755,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeCamera(CameraHandle* h)
     {
-        OperatorDelete((void*)(*(long*)h), 136ul);
+        delete((void*)(*(long*)h), 136ul);
         *(long*)h = 0L;
     }
 
@@ -774,7 +774,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeColorWithTransparency(ColorWithTransparencyHandle* h)
     {
-        OperatorDelete((void*)(*(long*)h), 4ul);
+        delete((void*)(*(long*)h), 4ul);
         *(long*)h = 0L;
     }
 
@@ -802,7 +802,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeClipPlane(ClipPlaneHandle* h)
     {
-        OperatorDelete((void*)(*(long*)h), 48ul);
+        delete((void*)(*(long*)h), 48ul);
         *(long*)h = 0L;
     }
 
@@ -970,7 +970,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPosition_Dispose_DirectContext3DVertexStreamPosition(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -984,7 +984,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPositionNormal_Dispose_DirectContext3DVertexStreamPositionNormal(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -998,7 +998,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPositionNormalColored_Dispose_DirectContext3DVertexStreamPositionNormalColored(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -1012,7 +1012,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPositionColored_Dispose_DirectContext3DVertexStreamPositionColored(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -1026,7 +1026,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DIndexStreamTriangle_Dispose_DirectContext3DIndexStreamTriangle(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -1040,7 +1040,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DIndexStreamPoint_Dispose_DirectContext3DIndexStreamPoint(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -1054,7 +1054,7 @@ internal partial class Module1
         cs_wrapper_DirectContext3DIndexStreamLine_Dispose_DirectContext3DIndexStreamLine(h);
         if ((flags & 1) != 0)
         {
-            OperatorDelete((void*)h, 24ul);
+            delete((void*)h, 24ul);
         }
         return (void*)h;
     }
@@ -1076,7 +1076,7 @@ internal partial class Module1
 
     internal static unsafe void ColorToNative(Autodesk.Revit.Proxy.DB.ColorProxy managedObj, uint* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_acolor __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_ColorProxy(managedObj, nativeObj, convParam);
+        ConvertColorToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void UIntFromNative(uint* nativeObj, ref uint managedObj, _api_proxytype_tag_implicit __unnamed002)
@@ -1087,12 +1087,12 @@ internal partial class Module1
 
     internal static unsafe void CameraToNative(ref Autodesk.Revit.Proxy.DB.DirectContext3D.CameraProxy managedObj, DirectContext3DCamera** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_CameraProxy(managedObj, nativeObj, convParam);
+        ConvertCameraToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void XyzToNative(Autodesk.Revit.Proxy.DB.XYZProxy managedObj, XYZUtils.XYZ* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_xyz __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_XYZ(managedObj, nativeObj, convParam);
+        ConvertXYZToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ProjectionMethodFromNative(DirectContext3DProjectionMethod.Enum* nativeObj, ref Autodesk.Revit.Proxy.DB.DirectContext3D.ProjectionMethodProxy managedObj, _api_proxytype_tag_enum __unnamed002)
@@ -1118,7 +1118,7 @@ internal partial class Module1
 
     internal static unsafe void TransformToNative(ref Autodesk.Revit.Proxy.DB.TransformProxy managedObj, Trf** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_TransformProxy(managedObj, nativeObj, convParam);
+        ConvertTransformToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void IntFromNative(int* nativeObj, ref int managedObj, _api_proxytype_tag_implicit __unnamed002)
@@ -1128,31 +1128,31 @@ internal partial class Module1
 
     internal static unsafe void ColorWithTransparencyToNative(ref Autodesk.Revit.Proxy.DB.ColorWithTransparencyProxy managedObj, ColorWithTransparency** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_ColorWithTransparencyProxy(managedObj, nativeObj, convParam);
+        ConvertColorWithTransparencyToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void ColorWithTransparencyFromNative(ColorWithTransparency* nativeObj, ref Autodesk.Revit.Proxy.DB.ColorWithTransparencyProxy managedObj, _api_proxytype_tag_refclass __unnamed002)
     {
-        cs_marshal_2_managed_class_implicit_ColorWithTransparencyProxy(nativeObj, ref managedObj);
+        CopyColorWithTransparencyFromNative(nativeObj, ref managedObj);
     }
 
     internal static unsafe void VertexPositionToNative(ref Autodesk.Revit.Proxy.DB.DirectContext3D.VertexPositionProxy managedObj, DirectContext3DVertexPosition** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_DirectContext3DVertexPositionProxy(managedObj, nativeObj, convParam);
+        ConvertVertexPositionToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void VertexPositionNormalToNative(ref Autodesk.Revit.Proxy.DB.DirectContext3D.VertexPositionNormalProxy managedObj, DirectContext3DVertexPositionNormal** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_DirectContext3DVertexPositionNormalProxy(managedObj, nativeObj, convParam);
+        ConvertVertexPositionNormalToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void VertexPositionColoredToNative(ref Autodesk.Revit.Proxy.DB.DirectContext3D.VertexPositionColoredProxy managedObj, DirectContext3DVertexPositionColored** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_DirectContext3DVertexPositionColoredProxy(managedObj, nativeObj, convParam);
+        ConvertVertexPositionColoredToNative(managedObj, nativeObj, convParam);
     }
 
     internal static unsafe void VertexPositionNormalColoredToNative(ref Autodesk.Revit.Proxy.DB.DirectContext3D.VertexPositionNormalColoredProxy managedObj, DirectContext3DVertexPositionNormalColored** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {
-        cs_marshal_2_native_class_implicit_DirectContext3DVertexPositionNormalColoredProxy(managedObj, nativeObj, convParam);
+        ConvertVertexPositionNormalColoredToNative(managedObj, nativeObj, convParam);
     }
 }

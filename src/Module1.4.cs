@@ -1,7 +1,6 @@
 // File Name: Common/Module1.cs
 using System;
 using System.Runtime.InteropServices;
-using Autodesk.Revit.Proxy.Attributes;
 using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.DirectContext3D;
 
@@ -22,45 +21,45 @@ internal partial class Module1
     {
         // The native vertex stream is filled from the proxy. The argument order puts the native
         // object first, unlike the pointer-to-pointer converters.
-        fgc(nativeObj, ref managedObj);
+        CopyVertexStreamPositionFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalVertexStreamPositionNormalToNative(DirectContext3DVertexStreamPositionNormal* nativeObj, ref VertexStreamPositionNormalProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fga(nativeObj, ref managedObj);
+        CopyVertexStreamPositionNormalFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalVertexStreamPositionColoredToNative(DirectContext3DVertexStreamPositionColored* nativeObj, ref VertexStreamPositionColoredProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ffw(nativeObj, ref managedObj);
+        CopyVertexStreamPositionColoredFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalVertexStreamPositionNormalColoredToNative(DirectContext3DVertexStreamPositionNormalColored* nativeObj, ref VertexStreamPositionNormalColoredProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ffy(nativeObj, ref managedObj);
+        CopyVertexStreamPositionNormalColoredFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalIndexPointToNative(ref IndexPointProxy managedObj, DirectContext3DIndexPoint** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
         // The converter receives the address of the native pointer, so it can set which native
         // object is used. convParam is passed through for that conversion.
-        ffb(managedObj, nativeObj, convParam);
+        ConvertIndexPointToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalIndexLineToNative(ref IndexLineProxy managedObj, DirectContext3DIndexLine** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fez(managedObj, nativeObj, convParam);
+        ConvertIndexLineToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalIndexTriangleToNative(ref IndexTriangleProxy managedObj, DirectContext3DIndexTriangle** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        ffo(managedObj, nativeObj, convParam);
+        ConvertIndexTriangleToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalIndexStreamPointToNative(DirectContext3DIndexStreamPoint* nativeObj, ref IndexStreamPointProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ffh(nativeObj, ref managedObj);
+        CopyIndexStreamPointFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalIndexStreamLineToNative(DirectContext3DIndexStreamLine* nativeObj, ref IndexStreamLineProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ffe(nativeObj, ref managedObj);
+        CopyIndexStreamLineFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalIndexStreamTriangleToNative(DirectContext3DIndexStreamTriangle* nativeObj, ref IndexStreamTriangleProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        ffl(nativeObj, ref managedObj);
+        CopyIndexStreamTriangleFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalVertexFormatBitsToNative(ref VertexFormatBitsProxy managedObj, DirectContext3DVertexFormatBits.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -68,23 +67,23 @@ internal partial class Module1
     }
     internal static unsafe void MarshalVertexFormatToNative(ref VertexFormatProxy managedObj, DirectContext3DVertexFormat** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        ffr(managedObj, nativeObj, convParam);
+        ConvertVertexFormatToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalClipPlaneToNative(ref ClipPlaneProxy managedObj, ClipPlane** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fea(managedObj, nativeObj, convParam);
+        ConvertClipPlaneToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalVertexBufferToNative(ref VertexBufferProxy managedObj, DirectContext3DVertexBuffer** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        ffq(managedObj, nativeObj, convParam);
+        ConvertVertexBufferToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalIndexBufferToNative(ref IndexBufferProxy managedObj, DirectContext3DIndexBuffer** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fey(managedObj, nativeObj, convParam);
+        ConvertIndexBufferToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalEffectInstanceToNative(ref EffectInstanceProxy managedObj, DirectContext3DEffectInstance** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fex(managedObj, nativeObj, convParam);
+        ConvertEffectInstanceToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalPrimitiveTypeToNative(ref PrimitiveTypeProxy managedObj, DirectContext3DPrimitiveType.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -92,27 +91,27 @@ internal partial class Module1
     }
     internal static unsafe void MarshalScreenRectangleFromNative(ScreenRectangle* nativeObj, ref RectangleProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fge(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_RectangleProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalCameraFromNative(DirectContext3DCamera* nativeObj, ref CameraProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        feq(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_CameraProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalFillGridToNative(ref FillGridProxy managedObj, FillGrid** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fid(managedObj, nativeObj, convParam);
+        ConvertFillGridToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalUvToNative(UVProxy managedObj, UVUtils.UV* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_uv tag)
     {
-        fig(managedObj, nativeObj, convParam);
+        cs_marshal_2_native_class_implicit_UVProxy(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalFillPatternToNative(ref FillPatternProxy managedObj, FillPattern** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fin(managedObj, nativeObj, convParam);
+        ConvertFillPatternToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalStringToAString(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_astring tag)
     {
-        fim(managedObj, nativeObj, convParam);
+        cs_marshal_2_native_class_implicit_string(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalFillPatternTargetToNative(ref FillPatternTargetProxy managedObj, FillPatternTarget.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -136,9 +135,9 @@ internal partial class Module1
     }
     internal static unsafe void MarshalAStringFromNative(AString* nativeObj, ref string managedObj, _api_proxytype_tag_astring tag)
     {
-        // A new managed string is built from the character pointer that gun returns. The native
+        // A new managed string is built from the character pointer that GetStringChars returns. The native
         // string is left untouched.
-        managedObj = new string(gun(nativeObj));
+        managedObj = new string(GetStringChars(nativeObj));
     }
     internal static unsafe void MarshalFillGridFromNative(FillGridHandle* nativeObj, ref FillGridProxy managedObj, _api_proxytype_tag_owner tag)
     {
@@ -153,7 +152,7 @@ internal partial class Module1
             // This runs only for a non-empty handle. MarshalFillGridFromNativeRef calls the same
             // helper with no null check, so that variant expects a handle that is already
             // populated.
-            fic(nativeObj, ref managedObj);
+            ConvertFillGridFromNative(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void MarshalRenderingQualityFromNative(RenderingQuality.Enum* nativeObj, ref RenderingQualityProxy managedObj, _api_proxytype_tag_enum tag)
@@ -237,32 +236,32 @@ internal partial class Module1
         {
             // This runs only when the handle is populated. MarshalBackgroundSettingsFromNativeRef
             // skips this check and relies on the caller.
-            fdt(nativeObj, ref managedObj);
+            cs_marshal_2_managed_class_BackgroundSettingsProxy(nativeObj, ref managedObj);
         }
     }
     internal static unsafe void MarshalBackgroundSettingsToNative(ref BackgroundSettingsProxy managedObj, BackgroundSettings** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fdu(managedObj, nativeObj, convParam);
+        ConvertBackgroundSettingsToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalRenderingImageExposureSettingsFromNative(RenderingImageExposureSettings* nativeObj, ref RenderingImageExposureSettingsProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fiy(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_implicit_RenderingImageExposureSettingsProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalRenderingImageExposureSettingsToNative(ref RenderingImageExposureSettingsProxy managedObj, RenderingImageExposureSettings** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fiz(managedObj, nativeObj, convParam);
+        ConvertRenderingImageExposureSettingsToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalRenderingQualitySettingsFromNative(RenderingQualitySettings* nativeObj, ref RenderingQualitySettingsProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fjb(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_implicit_RenderingQualitySettingsProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalRenderingQualitySettingsToNative(ref RenderingQualitySettingsProxy managedObj, RenderingQualitySettings** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fjc(managedObj, nativeObj, convParam);
+        ConvertRenderingQualitySettingsToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalOutlineFromNative(Outline* nativeObj, ref OutlineProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fiw(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_implicit_OutlineProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalElementIdFromNative(ElementId* nativeObj, ref ElementIdProxy managedObj, _api_proxytype_tag_elementid tag)
     {
@@ -289,7 +288,7 @@ internal partial class Module1
     }
     internal static unsafe void MarshalViewDisplayBackgroundFromNative(ViewDisplayBackground* nativeObj, ref ViewDisplayBackgroundProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fkb(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_implicit_ViewDisplayBackgroundProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalViewDisplayBackgroundImageFlagsToNative(ref ViewDisplayBackgroundImageFlagsProxy managedObj, ViewDisplayBackgroundImageFlags.Enum* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_enum tag)
     {
@@ -297,7 +296,7 @@ internal partial class Module1
     }
     internal static unsafe void MarshalElementIdToNative(ElementIdProxy managedObj, ElementId* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_elementid tag)
     {
-        fjj(managedObj, nativeObj, convParam);
+        cs_marshal_2_native_class_implicit_ElementIdProxy(managedObj, nativeObj, convParam);
     }
     internal static unsafe void MarshalShowHiddenLinesValuesFromNative(ShowHiddenLinesValues.Enum* nativeObj, ref ShowHiddenLinesValuesProxy managedObj, _api_proxytype_tag_enum tag)
     {
@@ -382,8 +381,8 @@ internal partial class Module1
         {
             // Both release steps run only when a grid is present, so destroying an empty handle is
             // a no-op apart from the clearing and the optional delete.
-            gve(n);
-            gog(n);
+            DestructFillGrid(n);
+            FreeFillGrid(n);
         }
         *(long*)h = 0L;
         // Bit 0 of flags selects deleting destructor behaviour: the 8-byte holder itself is freed
@@ -445,7 +444,7 @@ internal partial class Module1
     }
     internal static unsafe void MarshalClipPlaneFromNative(ClipPlane* nativeObj, ref ClipPlaneProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fdz(nativeObj, ref managedObj);
+        ConvertClipPlaneToManaged(nativeObj, ref managedObj);
     }
     internal static unsafe double* IdentityDoublePointer(double* t)
     {
@@ -457,7 +456,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MarshalFillGridFromNativeRef(FillGridHandle* nativeObj, ref FillGridProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fic(nativeObj, ref managedObj);
+        ConvertFillGridFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe FillGrid* IdentityFillGrid(FillGrid* t)
     {
@@ -473,15 +472,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MarshalBackgroundSettingsFromNativeRef(BackgroundSettingsHandle* nativeObj, ref BackgroundSettingsProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fdt(nativeObj, ref managedObj);
+        cs_marshal_2_managed_class_BackgroundSettingsProxy(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalLinePatternSegmentFromNative(LineSeg* nativeObj, ref LinePatternSegmentProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        fjp(nativeObj, ref managedObj);
+        CopyLinePatternSegmentFromNative(nativeObj, ref managedObj);
     }
     internal static unsafe void MarshalLinePatternSegmentToNative(ref LinePatternSegmentProxy managedObj, LineSeg** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass tag)
     {
-        fjq(managedObj, nativeObj, convParam);
+        ConvertLinePatternSegmentToNative(managedObj, nativeObj, convParam);
     }
     internal static unsafe LineSeg* IdentityLineSeg(LineSeg* t)
     {

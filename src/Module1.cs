@@ -507,7 +507,7 @@ internal unsafe partial class Module1
         // The old pointer is returned as is. The caller decides whether to delete it, because this
         // exchange does not.
         var _Result = _Val[0];
-        _Val[0] = _New_val[0];
+        _Val[0] = (OnDetachedField.OnDetachedFieldConcept*)_New_val[0];
         return _Result;
     }
 
@@ -753,7 +753,7 @@ internal unsafe partial class Module1
     {
         // This leaves the section recorded by EnterCriticalBlock. It must not be called on a block
         // that was never entered.
-        LeaveCriticalSection(((long*)h)[0]);
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)((long*)h)[0]);
     }
 
     internal static void ReleaseVoidPointer(void* __unnamed000) { }

@@ -19,4 +19,21 @@ namespace crs
 	{
 		private long value;
 	}
+
+	/// <summary>
+	/// Its first 8 bytes point at the container's node block.
+	/// </summary>
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct ContainerProxy
+	{
+		private long value;
+	}
+
+	[NativeCppClass]
+	[StructLayout(LayoutKind.Sequential, Size = 1)]
+	internal struct NodeAllocator
+	{
+		private byte value;
+	}
 }

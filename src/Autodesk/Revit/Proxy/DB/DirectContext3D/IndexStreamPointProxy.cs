@@ -1,8 +1,6 @@
 using System;
-using Autodesk.Revit.Exceptions;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy;
-using Autodesk.Revit.Base;
 
 namespace Autodesk.Revit.Proxy.DB.DirectContext3D
 {

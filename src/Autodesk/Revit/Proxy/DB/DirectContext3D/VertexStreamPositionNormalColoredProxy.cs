@@ -1,5 +1,4 @@
 using System;
-using Autodesk.Revit.Exceptions;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy;
 
