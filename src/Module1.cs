@@ -733,6 +733,7 @@ internal unsafe partial class Module1
         // A colour travels as a packed 32-bit value, not a pointer, so the bits are copied
         // directly.
         if (managedObj != null) { ((int*)nativeObj)[0] = ((int)managedObj.getAColor()); return; }
+        if (convParam == null) return;
         // With SendDefault the native value stays as it was, because there is no null colour to
         // write.
         if (convParam.Option == ManagedProxyToNativeOption.SendDefault) return;

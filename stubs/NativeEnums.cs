@@ -19,6 +19,9 @@ internal static class DirectContext3DPrimitiveType
 {
 	internal enum Enum
 	{
+		TriangleList = 0,
+		LineList = 1,
+		PointList = 2
 	}
 }
 
@@ -33,6 +36,10 @@ internal static class DirectContext3DVertexFormatBits
 {
 	internal enum Enum
 	{
+		Position = 1,
+		PositionNormal = 3,
+		PositionColored = 5,
+		PositionNormalColored = 7
 	}
 }
 

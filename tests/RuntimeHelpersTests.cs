@@ -1,0 +1,68 @@
+using System.Threading;
+using Xunit;
+
+public unsafe class RuntimeHelpersTests
+{
+	[Theory]
+	[InlineData(15ul, false)]
+	[InlineData(2047ul, true)]
+	public void CharBufferIsAllocatedAndFreedThroughTheAllocatorPair(ulong capacity, bool aligned)
+	{
+		ulong requested = capacity;
+		char* buffer = Module1.AllocateCharBuffer(null, &requested);
+		Assert.Equal(capacity, requested);
+		Assert.Equal(aligned, NativeHeap.IsAlignedBlock(buffer));
+		buffer[capacity] = 'x';
+
+		Module1.DeallocateCharBuffer(null, buffer, capacity);
+
+		Assert.False(NativeHeap.IsAllocated(buffer));
+	}
+
+	[Fact]
+	public void Win32CodesMapToHresultsAndFailuresToExceptions()
+	{
+		Assert.Equal(unchecked((int)0x80070005), Module1.HRESULT_FROM_WIN32(5));
+		Assert.Equal(unchecked((int)0x8007000E), Module1.HRESULT_FROM_WIN32(14));
+		Assert.Equal(0, Module1.HRESULT_FROM_WIN32(0));
+		Assert.Throws<CMemoryException>(() => Module1.ThrowIfFailed(unchecked((int)0x8007000E)));
+		var ole = Assert.Throws<COleException>(() => Module1.ThrowIfFailed(unchecked((int)0x80004005)));
+		Assert.Equal(unchecked((int)0x80004005), ole.HResult);
+	}
+
+	[Fact]
+	public void CharCountPastLongMaxThrowsBeforeDoubling()
+	{
+		ulong capacity = long.MaxValue;
+		Assert.Throws<BadArrayNewLengthException>(() => { ulong c = capacity; Module1.AllocateCharBuffer(null, &c); });
+		Assert.Throws<BadArrayNewLengthException>(() => Module1.ComputeCharByteCount(1ul << 63));
+	}
+
+	[Fact]
+	public void CriticalBlockMakesAnotherThreadWaitUntilLeft()
+	{
+		var section = (ATL.CComCriticalSection*)Module1.@new(40);
+		Assert.Equal(0, Module1.EnterCriticalSectionChecked(section));
+		DiscardedObjectsHospice.CriticalBlock held;
+		Module1.EnterCriticalBlock(&held, (_RTL_CRITICAL_SECTION*)section);
+		var entered = new ManualResetEventSlim();
+		var other = new Thread(() =>
+		{
+			DiscardedObjectsHospice.CriticalBlock block;
+			Module1.EnterCriticalBlock(&block, (_RTL_CRITICAL_SECTION*)section);
+			entered.Set();
+			Module1.LeaveCriticalBlock(&block);
+		});
+		other.Start();
+
+		Assert.False(entered.Wait(200));
+		Module1.LeaveCriticalBlock(&held);
+		Assert.True(entered.Wait(5000));
+		other.Join();
+		Module1.DeleteCriticalSectionHandle(section);
+
+		Module1.FailNextCriticalSectionInitialization(8);
+		Assert.Equal(unchecked((int)0x80070008), Module1.EnterCriticalSectionChecked(section));
+		Module1.delete(section, 40);
+	}
+}
