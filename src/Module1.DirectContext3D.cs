@@ -25,9 +25,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void cs_marshal_2_managed_class_CameraProxy(DirectContext3DCamera* nativeObj, ref CameraProxy managedObj)
 	{
-		var copy = (DirectContext3DCamera*)@new((ulong)sizeof(DirectContext3DCamera));
-		*copy = *nativeObj;
-		managedObj = new CameraProxy(copy, true);
+		managedObj = new CameraProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	/// <summary>
@@ -35,9 +33,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ConvertClipPlaneToManagedCore(ClipPlane* nativeObj, ref ClipPlaneProxy managedObj)
 	{
-		var copy = (ClipPlane*)@new((ulong)sizeof(ClipPlane));
-		*copy = *nativeObj;
-		managedObj = new ClipPlaneProxy(copy, true);
+		managedObj = new ClipPlaneProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	/// <summary>

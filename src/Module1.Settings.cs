@@ -10,9 +10,9 @@ using Autodesk.Revit.Proxy.DB;
 internal unsafe partial class Module1
 {
 	/// <summary>
-	/// A copy of the native value in new native memory, for a proxy to own.
+	/// A copy of the native object in new native memory, for a proxy to own.
 	/// </summary>
-	private static T* CopySettingsValue<T>(T* nativeObj) where T : unmanaged
+	private static T* CopyNativeValue<T>(T* nativeObj) where T : unmanaged
 	{
 		var copy = (T*)@new((ulong)sizeof(T));
 		*copy = *nativeObj;
@@ -21,7 +21,7 @@ internal unsafe partial class Module1
 
 	internal static void cs_marshal_2_managed_class_RectangleProxy(ScreenRectangle* nativeObj, ref RectangleProxy managedObj)
 	{
-		managedObj = new RectangleProxy(CopySettingsValue(nativeObj), true);
+		managedObj = new RectangleProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	/// <summary>
@@ -43,27 +43,27 @@ internal unsafe partial class Module1
 
 	internal static void cs_marshal_2_managed_class_implicit_OutlineProxy(Outline* nativeObj, ref OutlineProxy managedObj)
 	{
-		managedObj = new OutlineProxy(CopySettingsValue(nativeObj), true);
+		managedObj = new OutlineProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	internal static void cs_marshal_2_managed_class_implicit_RenderingImageExposureSettingsProxy(RenderingImageExposureSettings* nativeObj, ref RenderingImageExposureSettingsProxy managedObj)
 	{
-		managedObj = new RenderingImageExposureSettingsProxy(CopySettingsValue(nativeObj), true);
+		managedObj = new RenderingImageExposureSettingsProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	internal static void cs_marshal_2_managed_class_implicit_RenderingQualitySettingsProxy(RenderingQualitySettings* nativeObj, ref RenderingQualitySettingsProxy managedObj)
 	{
-		managedObj = new RenderingQualitySettingsProxy(CopySettingsValue(nativeObj), true);
+		managedObj = new RenderingQualitySettingsProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	internal static void cs_marshal_2_managed_class_implicit_ViewDisplayBackgroundProxy(ViewDisplayBackground* nativeObj, ref ViewDisplayBackgroundProxy managedObj)
 	{
-		managedObj = new ViewDisplayBackgroundProxy(CopySettingsValue(nativeObj), true);
+		managedObj = new ViewDisplayBackgroundProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	internal static void CopyLinePatternSegmentFromNative(LineSeg* nativeObj, ref LinePatternSegmentProxy managedObj)
 	{
-		managedObj = new LinePatternSegmentProxy(CopySettingsValue(nativeObj), true);
+		managedObj = new LinePatternSegmentProxy(CopyNativeValue(nativeObj), true);
 	}
 
 	/// <summary>
@@ -110,11 +110,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void cs_marshal_2_native_array_implicit_FillGridProxy(ref IList<FillGridProxy> managedObj, FillGridArrayNative* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
 	{
-		NativeVector* vector = NativeVector.Create((ulong)sizeof(FillGrid*), (ulong)managedObj.Count);
-		var slot = (FillGrid**)vector->First;
-		foreach (FillGridProxy grid in managedObj)
-			ConvertFillGridToNative(grid, slot++, convParam);
-		*(NativeVector**)nativeObj = vector;
+		FillPointerVector<FillGridProxy, FillGrid>(managedObj, nativeObj, convParam, &ConvertFillGridToNative);
 	}
 
 	/// <summary>
@@ -122,11 +118,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void cs_marshal_2_native_array_implicit_FillPatternProxy(ref IList<FillPatternProxy> managedObj, SmallHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
 	{
-		NativeVector* vector = NativeVector.Create((ulong)sizeof(FillPattern*), (ulong)managedObj.Count);
-		var slot = (FillPattern**)vector->First;
-		foreach (FillPatternProxy pattern in managedObj)
-			ConvertFillPatternToNative(pattern, slot++, convParam);
-		*(NativeVector**)nativeObj = vector;
+		FillPointerVector<FillPatternProxy, FillPattern>(managedObj, nativeObj, convParam, &ConvertFillPatternToNative);
 	}
 
 	/// <summary>

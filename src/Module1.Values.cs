@@ -91,4 +91,12 @@ internal unsafe partial class Module1
 	{
 		*(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, sizeof(double));
 	}
+
+	/// <summary>
+	/// Gives a proxy that owns a copy of the native colour.
+	/// </summary>
+	internal static void CopyColorWithTransparencyFromNative(ColorWithTransparency* nativeObj, ref ColorWithTransparencyProxy managedObj)
+	{
+		managedObj = new ColorWithTransparencyProxy(CopyNativeValue(nativeObj), true);
+	}
 }

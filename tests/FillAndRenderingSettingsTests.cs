@@ -43,6 +43,31 @@ public unsafe class FillAndRenderingSettingsTests
 	}
 
 	[Fact]
+	public void LinePatternSegmentsKeepTypeAndLengthBothWays()
+	{
+		NativeVector* vector = NativeVector.Create((ulong)sizeof(LineSeg), 2);
+		((LineSeg*)vector->First)[0] = new LineSeg { Type = (LineSegType.Enum)LinePatternSegmentTypeProxy.Dash, Length = 0.5 };
+		((LineSeg*)vector->First)[1] = new LineSeg { Type = (LineSegType.Enum)LinePatternSegmentTypeProxy.Dot, Length = 0.125 };
+		LinePatternSegmentListNative list, back;
+		*(NativeVector**)&list = vector;
+		IList<LinePatternSegmentProxy> segments = null;
+		Module1.LinePatternSegmentListFromNative(&list, ref segments);
+		Module1.ResetNativeLinePatternSegmentList(&back);
+		Module1.LinePatternSegmentListToNative(ref segments, &back, new ManagedProxyToNativeParameter("segments", ManagedProxyToNativeOption.DisallowNull));
+
+		var result = (LineSeg*)(*(NativeVector**)&back)->First;
+		Assert.Equal(2UL, (*(NativeVector**)&back)->Count((ulong)sizeof(LineSeg)));
+		LinePatternSegmentTypeProxy type = default;
+		Module1.LinePatternSegmentTypeFromNative(&result[1].Type, ref type);
+		Assert.Equal((LinePatternSegmentTypeProxy.Dot, 0.125), (type, result[1].Length));
+		Assert.Equal((LinePatternSegmentTypeProxy.Dash, 0.5), ((LinePatternSegmentTypeProxy)result[0].Type, result[0].Length));
+		foreach (LinePatternSegmentProxy segment in segments)
+			segment.Dispose();
+		NativeVector.Destroy(vector);
+		NativeVector.Destroy(*(NativeVector**)&back);
+	}
+
+	[Fact]
 	public void AFillGridMovesFromAFilledHandleOnly()
 	{
 		FillGrid* grid = NewGrid(0.5);

@@ -2,6 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
+// The native heap and the host stand-in's settings are process-wide, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public unsafe class NativeOwnershipTests
 {
 	[Fact]

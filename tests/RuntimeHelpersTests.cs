@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using Xunit;
 
@@ -64,5 +65,43 @@ public unsafe class RuntimeHelpersTests
 		Module1.FailNextCriticalSectionInitialization(8);
 		Assert.Equal(unchecked((int)0x80070008), Module1.EnterCriticalSectionChecked(section));
 		Module1.delete(section, 40);
+	}
+
+	[Fact]
+	public void BstrCopyKeepsEveryByteAndANullStaysNull()
+	{
+		ATL.CComBSTR bstr = default;
+		Assert.True(Module1.IsBstrEmpty(&bstr));
+		Assert.True(Module1.CopyBstr(&bstr) == null);
+
+		byte* bytes = stackalloc byte[] { 0x41, 0, 0x42, 0, 0x43 };
+		*(char**)&bstr = Module1.SysAllocStringByteLen((long)bytes, 5);
+		char* copy = Module1.CopyBstr(&bstr);
+		Assert.False(Module1.IsBstrEmpty(&bstr));
+		Assert.True(copy != *(char**)&bstr);
+		Assert.Equal(5u, Module1.SysStringByteLen((ulong)copy));
+		Assert.Equal(new ReadOnlySpan<byte>(bytes, 5).ToArray(), new ReadOnlySpan<byte>(copy, 5).ToArray());
+	}
+
+	[Fact]
+	public void OwnershipMovesAndSharedStateIsCounted()
+	{
+		ATL.CHandle source, target;
+		Module1.SetHandle(&source, (void*)0x1234);
+		Module1.MoveHandleFrom(&target, &source);
+		Assert.True(*(void**)&source == null);
+		Assert.True(Module1.DetachHandle(&target) == (void*)0x1234 && *(void**)&target == null);
+
+		std._Stop_state state = default;
+		std.stop_token first, second;
+		*(std._Stop_state**)&first = &state;
+		Module1.CopyStopToken(&second, &first);
+		Assert.True(*(std._Stop_state**)&second == &state);
+		Assert.Equal(1, *(int*)&state);
+
+		Module1.RegisterExitHandler();
+		Module1.RunExitList();
+		Assert.True(Module1.ClassFactoriesReleased);
+		Assert.Equal(16, Module1.AlignSize(13, 8));
 	}
 }

@@ -74,6 +74,12 @@ public unsafe class ValueConverterTests
 		Module1.ColorFromNative((uint*)&n, ref color, default);
 		Assert.Equal(0x80FF1020u, color.getAColor());
 
+		var channels = new ColorWithTransparency { Red = 1, Green = 2, Blue = 3, Transparency = 4 };
+		ColorWithTransparencyProxy copied = null;
+		Module1.ConvertColorWithTransparencyFromNative(&channels, ref copied);
+		Assert.Equal(0x04030201, *(int*)copied.getNativeObjectAsColorWithTransparency());
+		copied.Dispose();
+
 		var id = new ElementId { Value = 1L << 40 };
 		ElementIdProxy idProxy = null;
 		ElementId written = default;

@@ -8,19 +8,6 @@ namespace Autodesk.Revit.Proxy.DB
 		internal FillGridProxy(FillGrid* @object, bool owned)
 			: base(@object, owned) { }
 
-		/// <summary>
-		/// Creates the native grid from its angle (radians), origin, offset and shift, and owns it.
-		/// </summary>
-		internal FillGridProxy(double angle, double originU, double originV, double offset, double shift)
-			: base(Create(angle, originU, originV, offset, shift), true) { }
-
-		private static FillGrid* Create(double angle, double originU, double originV, double offset, double shift)
-		{
-			var grid = (FillGrid*)Module1.@new((ulong)sizeof(FillGrid));
-			*grid = new FillGrid { Angle = angle, OriginU = originU, OriginV = originV, Offset = offset, Shift = shift };
-			return grid;
-		}
-
 		internal FillGrid* getNativeObjectAsFillGrid()
 		{
 			return NativeObject;

@@ -8,19 +8,6 @@ namespace Autodesk.Revit.Proxy.DB
 		internal LinePatternSegmentProxy(LineSeg* @object, bool owned)
 			: base(@object, owned) { }
 
-		/// <summary>
-		/// Creates the native segment from its type and length, and owns it.
-		/// </summary>
-		internal LinePatternSegmentProxy(LinePatternSegmentTypeProxy type, double length)
-			: base(Create(type, length), true) { }
-
-		private static LineSeg* Create(LinePatternSegmentTypeProxy type, double length)
-		{
-			var segment = (LineSeg*)Module1.@new((ulong)sizeof(LineSeg));
-			*segment = new LineSeg { Type = (LineSegType.Enum)type, Length = length };
-			return segment;
-		}
-
 		internal LineSeg* getNativeObjectAsLineSeg()
 		{
 			return NativeObject;
