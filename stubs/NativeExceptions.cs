@@ -5,7 +5,8 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The native base exception: a null-terminated message in native memory.
+/// The native base exception: a null-terminated message in native memory, held as a native string
+/// (AString) holds its characters.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 internal unsafe struct ApplicationException
@@ -19,10 +20,7 @@ internal unsafe struct ApplicationException
 	{
 		var e = (T*)Module1.@new((ulong)sizeof(T));
 		*e = default;
-		var text = (char*)Module1.@new((ulong)(message.Length + 1) * 2);
-		message.CopyTo(new System.Span<char>(text, message.Length));
-		text[message.Length] = '\0';
-		((ApplicationException*)e)->Message = text;
+		Module1.AssignManagedString((ATL.WideStringBase*)e, message);
 		return e;
 	}
 
@@ -31,7 +29,7 @@ internal unsafe struct ApplicationException
 	/// </summary>
 	internal static void Delete<T>(T* e) where T : unmanaged
 	{
-		Module1.delete(((ApplicationException*)e)->Message);
+		Module1.FreeAString((AString*)e);
 		Module1.delete(e, (ulong)sizeof(T));
 	}
 }

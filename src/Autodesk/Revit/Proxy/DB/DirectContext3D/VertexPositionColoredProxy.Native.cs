@@ -10,7 +10,7 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D
 		{
 			var vertex = (DirectContext3DVertexPositionColored*)Module1.@new((ulong)sizeof(DirectContext3DVertexPositionColored));
 			vertex->Base.Format = DirectContext3DVertexFormatBits.Enum.PositionColored;
-			WriteXYZ(vertex->Position, position);
+			Module1.ConvertXYZToNative(position, (XYZUtils.XYZ*)vertex->Position, null);
 			vertex->Color = *color.getNativeObjectAsColorWithTransparency();
 			return vertex;
 		}

@@ -10,8 +10,8 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D
 		{
 			var vertex = (DirectContext3DVertexPositionNormalColored*)Module1.@new((ulong)sizeof(DirectContext3DVertexPositionNormalColored));
 			vertex->Base.Format = DirectContext3DVertexFormatBits.Enum.PositionNormalColored;
-			WriteXYZ(vertex->Position, position);
-			WriteXYZ(vertex->Normal, normal);
+			Module1.ConvertXYZToNative(position, (XYZUtils.XYZ*)vertex->Position, null);
+			Module1.ConvertXYZToNative(normal, (XYZUtils.XYZ*)vertex->Normal, null);
 			vertex->Color = *color.getNativeObjectAsColorWithTransparency();
 			return vertex;
 		}

@@ -9,8 +9,8 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D
 		{
 			var vertex = (DirectContext3DVertexPositionNormal*)Module1.@new((ulong)sizeof(DirectContext3DVertexPositionNormal));
 			vertex->Base.Format = DirectContext3DVertexFormatBits.Enum.PositionNormal;
-			WriteXYZ(vertex->Position, position);
-			WriteXYZ(vertex->Normal, normal);
+			Module1.ConvertXYZToNative(position, (XYZUtils.XYZ*)vertex->Position, null);
+			Module1.ConvertXYZToNative(normal, (XYZUtils.XYZ*)vertex->Normal, null);
 			return vertex;
 		}
 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D
 		{
 			var vertex = (DirectContext3DVertexPosition*)Module1.@new((ulong)sizeof(DirectContext3DVertexPosition));
 			vertex->Base.Format = DirectContext3DVertexFormatBits.Enum.Position;
-			WriteXYZ(vertex->Position, position);
+			Module1.ConvertXYZToNative(position, (XYZUtils.XYZ*)vertex->Position, null);
 			return vertex;
 		}
 

@@ -8,16 +8,6 @@ namespace Autodesk.Revit.Proxy.DB.DirectContext3D
 	{
 		protected VertexProxy(DirectContext3DVertex* @object) : base(@object, true) { }
 
-		/// <summary>
-		/// Writes the point's X, Y and Z into three native doubles.
-		/// </summary>
-		protected static void WriteXYZ(double* target, XYZProxy xyz)
-		{
-			target[0] = xyz.X;
-			target[1] = xyz.Y;
-			target[2] = xyz.Z;
-		}
-
 		protected override void ReleaseNativeObject(DirectContext3DVertex* vertex)
 		{
 			switch (vertex->Format)
