@@ -74,7 +74,7 @@ public unsafe class FillAndRenderingSettingsTests
 		FillGridHandle handle;
 		*(FillGrid**)&handle = grid;
 		FillGridProxy proxy = null;
-		Module1.ConvertFillGridFromNative(&handle, ref proxy);
+		Module1.FillGridFromNative(&handle, ref proxy);
 		Assert.True(Module1.IsNullHandle(&handle, null));
 		Assert.True(proxy.getNativeObjectAsFillGrid() == grid);
 
