@@ -1,4 +1,3 @@
-// File Name: Common/Module1.cs
 using System;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.Proxy.DB;
