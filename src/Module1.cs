@@ -336,7 +336,7 @@ internal unsafe partial class Module1
     internal static void ThrowCentralModelAlreadyExistsError(CentralModelAlreadyExistsException* h) { ThrowApplicationException((ApplicationException*)h); }
 
     [SpecialName]
-    internal unsafe static NativeHandleWrapper* AssignNwHandle(NativeHandleWrapper* h, NativeHandleWrapper* __unnamed000)
+    internal unsafe static NativeHandleWrapper* AssignNativeHandleWrapper(NativeHandleWrapper* h, NativeHandleWrapper* __unnamed000)
     {
         // Assignment leaves the target wrapper unchanged.
         return h;
@@ -357,13 +357,13 @@ internal unsafe partial class Module1
         return h;
     }
 
-    internal static std.OnDetachedFieldPtr* InitNpEmpty(std.OnDetachedFieldPtr* h, void* __unnamed001)
+    internal static std.OnDetachedFieldPtr* InitOnDetachedFieldPtrEmpty(std.OnDetachedFieldPtr* h, void* __unnamed001)
     {
         ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = ((OnDetachedField.OnDetachedFieldConcept*)null);
         return h;
     }
 
-    internal static void ReleasePi(ComInterfacePtr* h) { ReleaseInterface(h); }
+    internal static void ReleaseComInterface(ComInterfacePtr* h) { ReleaseInterface(h); }
 
     internal static ulong GetAlignment16(AlignmentInfo* h) { return 16; }
 
@@ -377,16 +377,16 @@ internal unsafe partial class Module1
         return ((OnDetachedField.OnDetachedFieldConcept**)h)[0];
     }
 
-    internal static void ResetSjState(std.WideStringPair* h) { }
-    internal static void ResetSkState(std.WideStringValue* h) { }
-    internal static void ResetSlState(std.NarrowStringPair* h) { }
-    internal static void ResetQyState(std.NarrowStringValue* h) { }
+    internal static void ResetWideStringPairState(std.WideStringPair* h) { }
+    internal static void ResetWideStringValueState(std.WideStringValue* h) { }
+    internal static void ResetNarrowStringPairState(std.NarrowStringPair* h) { }
+    internal static void ResetNarrowStringValueState(std.NarrowStringValue* h) { }
     /// <summary>
     /// Returns the pointer whose value is smaller. On a tie it returns _Left.
     /// </summary>
     internal static ulong* MinAddressOf(ulong* _Left, ulong* _Right) { return ((((ulong*)_Right)[0] >= ((ulong*)_Left)[0]) ? _Left : _Right); }
 
-    internal static std.OnDetachedFieldDeleter* IdentityUv(std.OnDetachedFieldDeleter* _Arg) { return _Arg; }
+    internal static std.OnDetachedFieldDeleter* IdentityOnDetachedFieldDeleter(std.OnDetachedFieldDeleter* _Arg) { return _Arg; }
 
     internal static std.OnDetachedFieldPair* ConstructOneThenVariadic(std.OnDetachedFieldPair* h, std._One_then_variadic_args_t __unnamed000, std.OnDetachedFieldDeleter* _Val1, OnDetachedField.OnDetachedFieldConcept** _Args2)
     {
@@ -404,15 +404,15 @@ internal unsafe partial class Module1
 
     internal static int* CastToIntPtr(std.SmallIndexValue* _Source) { return ((int*)_Source); }
 
-    internal static std.WideCharAllocator* IdentityUj(std.WideCharAllocator* _Arg) { return _Arg; }
+    internal static std.WideCharAllocator* IdentityWideCharAllocator(std.WideCharAllocator* _Arg) { return _Arg; }
 
-    internal static std.NarrowCharAllocator* IdentityOp(std.NarrowCharAllocator* _Arg) { return _Arg; }
+    internal static std.NarrowCharAllocator* IdentityNarrowCharAllocator(std.NarrowCharAllocator* _Arg) { return _Arg; }
 
-    internal static std.DeleterBase* CastUwToUu(std.OnDetachedFieldPair* h) { return ((std.DeleterBase*)h); }
+    internal static std.DeleterBase* CastOnDetachedFieldPairToDeleterBase(std.OnDetachedFieldPair* h) { return ((std.DeleterBase*)h); }
 
-    internal static std.OnDetachedFieldDeleter* CastUxToUv(std.EmptyDeleterPair* h) { return ((std.OnDetachedFieldDeleter*)h); }
+    internal static std.OnDetachedFieldDeleter* CastEmptyDeleterPairToDeleter(std.EmptyDeleterPair* h) { return ((std.OnDetachedFieldDeleter*)h); }
 
-    internal static OnDetachedField.OnDetachedFieldConcept* ReleaseNpConcept(std.OnDetachedFieldPtr* h)
+    internal static OnDetachedField.OnDetachedFieldConcept* ReleaseOnDetachedFieldPtrConcept(std.OnDetachedFieldPtr* h)
     {
         // The pointer is released to the caller. The holder becomes null and will not delete it.
         var _Ptr = ((OnDetachedField.OnDetachedFieldConcept**)h)[0];
@@ -420,56 +420,56 @@ internal unsafe partial class Module1
         return _Ptr;
     }
 
-    internal static std.OnDetachedFieldDeleter* CastNpToUv(std.OnDetachedFieldPtr* h) { return ((std.OnDetachedFieldDeleter*)h); }
+    internal static std.OnDetachedFieldDeleter* CastOnDetachedFieldPtrToDeleter(std.OnDetachedFieldPtr* h) { return ((std.OnDetachedFieldDeleter*)h); }
 
-    internal static void ResetSkBxty(std.WideStringValue._Bxty* h) { }
-    internal static void ResetQyBxty(std.NarrowStringValue._Bxty* h) { }
+    internal static void ResetWideStringValueBxty(std.WideStringValue._Bxty* h) { }
+    internal static void ResetNarrowStringValueBxty(std.NarrowStringValue._Bxty* h) { }
 
-    internal static std.NarrowCharAllocator* ConstructOpFromAllocator(std.NarrowCharAllocator* h, std.NarrowCharAllocator* __unnamed001) { return h; }
+    internal static std.NarrowCharAllocator* ConstructNarrowCharAllocatorFrom(std.NarrowCharAllocator* h, std.NarrowCharAllocator* __unnamed001) { return h; }
 
-    internal static std.WideCharAllocator* CastLlToUj(std.WideStringStorage* h) { return ((std.WideCharAllocator*)h); }
+    internal static std.WideCharAllocator* CastWideStringStorageToAllocator(std.WideStringStorage* h) { return ((std.WideCharAllocator*)h); }
 
-    internal static std.NarrowCharAllocator* CastBsToOp(std.NarrowStringStorage* h) { return ((std.NarrowCharAllocator*)h); }
-    internal static std.NarrowCharAllocator* CastBsToOperand(std.NarrowStringStorage* h) { return ((std.NarrowCharAllocator*)h); }
+    internal static std.NarrowCharAllocator* CastNarrowStringStorageToAllocator(std.NarrowStringStorage* h) { return ((std.NarrowCharAllocator*)h); }
+    internal static std.NarrowCharAllocator* CastNarrowStringStorageToAllocatorAlt(std.NarrowStringStorage* h) { return ((std.NarrowCharAllocator*)h); }
 
     /// <summary>
     /// The maximum narrow string size is long.MaxValue characters.
     /// </summary>
-    internal static ulong GetBsMaxSize(std.NarrowStringStorage* h) { return (((long)0x7FFFFFFFFFFFFFFFul)); }
+    internal static ulong GetNarrowStringStorageMaxSize(std.NarrowStringStorage* h) { return (((long)0x7FFFFFFFFFFFFFFFul)); }
 
     [SpecialName]
-    internal static std.NarrowCharAllocator* AssignOp(std.NarrowCharAllocator* h, std.NarrowCharAllocator* __unnamed001)
+    internal static std.NarrowCharAllocator* AssignNarrowCharAllocator(std.NarrowCharAllocator* h, std.NarrowCharAllocator* __unnamed001)
     {
         return h;
     }
 
     [SpecialName]
-    internal static std.FirstEmptyBase* AssignVa(std.FirstEmptyBase* h, std.FirstEmptyBase* __unnamed001)
+    internal static std.FirstEmptyBase* AssignFirstEmptyBase(std.FirstEmptyBase* h, std.FirstEmptyBase* __unnamed001)
     {
         return h;
     }
 
     [SpecialName]
-    internal static std.SecondEmptyBase* AssignVd(std.SecondEmptyBase* h, std.SecondEmptyBase* __unnamed001)
+    internal static std.SecondEmptyBase* AssignSecondEmptyBase(std.SecondEmptyBase* h, std.SecondEmptyBase* __unnamed001)
     {
         return h;
     }
 
     [SpecialName]
-    internal static std.ThirdEmptyBase* AssignVf(std.ThirdEmptyBase* h, std.ThirdEmptyBase* __unnamed001)
+    internal static std.ThirdEmptyBase* AssignThirdEmptyBase(std.ThirdEmptyBase* h, std.ThirdEmptyBase* __unnamed001)
     {
         return h;
     }
 
     [SpecialName]
-    internal static std.WideCharAllocator* AssignUj(std.WideCharAllocator* h, std.WideCharAllocator* __unnamed001)
+    internal static std.WideCharAllocator* AssignWideCharAllocator(std.WideCharAllocator* h, std.WideCharAllocator* __unnamed001)
     {
         return h;
     }
 
-    internal static std.DeleterBase* ConstructUuFromUv(std.DeleterBase* h, std.OnDetachedFieldDeleter* __unnamed001) { return h; }
+    internal static std.DeleterBase* ConstructDeleterBaseFromDeleter(std.DeleterBase* h, std.OnDetachedFieldDeleter* __unnamed001) { return h; }
 
-    internal static sbyte* AllocateOpBuffer(std.NarrowCharAllocator* _Al, ulong* _Capacity)
+    internal static sbyte* AllocateNarrowCharBuffer(std.NarrowCharAllocator* _Al, ulong* _Capacity)
     {
         // One extra byte is reserved for the terminator, then the capacity is put back. The
         // caller's capacity therefore never counts the terminator: a capacity of 15 allocates 16
@@ -483,7 +483,7 @@ internal unsafe partial class Module1
     internal static void AssignSbytePtr(sbyte** _Obj, sbyte** _Ptr) { _Obj[0] = _Ptr[0]; }
     internal static OnDetachedField.OnDetachedFieldConcept** IdentityOnDetachedFieldPtr(OnDetachedField.OnDetachedFieldConcept** _Arg) { return _Arg; }
 
-    internal static std.WideCharAllocator* IdentityUjRef(std.WideCharAllocator* _Arg) { return _Arg; }
+    internal static std.WideCharAllocator* IdentityWideCharAllocatorRef(std.WideCharAllocator* _Arg) { return _Arg; }
 
     internal static char* AllocateCharBuffer(std.WideCharAllocator* _Al, ulong* _Capacity)
     {
@@ -500,7 +500,7 @@ internal unsafe partial class Module1
     internal static void AssignCharPtr(char** _Obj, char** _Ptr) { _Obj[0] = _Ptr[0]; }
     internal static char* IdentityCharPtr(char* _Ptr) { return _Ptr; }
 
-    internal static std.NarrowCharAllocator* IdentityOpRef(std.NarrowCharAllocator* _Arg) { return _Arg; }
+    internal static std.NarrowCharAllocator* IdentityNarrowCharAllocatorRef(std.NarrowCharAllocator* _Arg) { return _Arg; }
 
     internal static OnDetachedField.OnDetachedFieldConcept* ExchangeOnDetachedFieldPointer(OnDetachedField.OnDetachedFieldConcept** _Val, void** _New_val)
     {
@@ -513,38 +513,38 @@ internal unsafe partial class Module1
 
     internal static long GetLongMax() { return (((long)0x7FFFFFFFFFFFFFFFL)); }
 
-    internal static std.WideStringValue* IdentitySk(std.WideStringValue* _Val) { return _Val; }
+    internal static std.WideStringValue* IdentityWideStringValue(std.WideStringValue* _Val) { return _Val; }
 
     internal static void AssignCharPtrCopy(char** _Obj, char** _Ptr) { _Obj[0] = _Ptr[0]; }
 
-    internal static std.NarrowStringValue* IdentityQy(std.NarrowStringValue* _Val) { return _Val; }
+    internal static std.NarrowStringValue* IdentityNarrowStringValue(std.NarrowStringValue* _Val) { return _Val; }
 
     internal static void AssignSbytePtrCopy(sbyte** _Obj, sbyte** _Ptr) { _Obj[0] = _Ptr[0]; }
 
-    internal static std.WideCharAllocator* CastSjToUj(std.WideStringPair* h) { return ((std.WideCharAllocator*)h); }
+    internal static std.WideCharAllocator* CastWideStringPairToAllocator(std.WideStringPair* h) { return ((std.WideCharAllocator*)h); }
 
-    internal static void ResetSkBxtyState(std.WideStringValue._Bxty* h) { }
+    internal static void ResetWideStringValueBxtyState(std.WideStringValue._Bxty* h) { }
 
-    internal static void ResetSkObject(std.WideStringValue* h) { }
+    internal static void ResetWideStringValueObject(std.WideStringValue* h) { }
 
-    internal static std.WideCharAllocator* ConstructUjFrom(std.WideCharAllocator* h, std.WideCharAllocator* __unnamed001) { return h; }
+    internal static std.WideCharAllocator* ConstructWideCharAllocatorFrom(std.WideCharAllocator* h, std.WideCharAllocator* __unnamed001) { return h; }
 
-    internal static std.NarrowCharAllocator* CastSlToOp(std.NarrowStringPair* h) { return ((std.NarrowCharAllocator*)h); }
-    internal static std.NarrowCharAllocator* CastSlToOpAlt(std.NarrowStringPair* h) { return ((std.NarrowCharAllocator*)h); }
+    internal static std.NarrowCharAllocator* CastNarrowStringPairToAllocator(std.NarrowStringPair* h) { return ((std.NarrowCharAllocator*)h); }
+    internal static std.NarrowCharAllocator* CastNarrowStringPairToAllocatorAlt(std.NarrowStringPair* h) { return ((std.NarrowCharAllocator*)h); }
 
-    internal static void ResetQyBxtyState(std.NarrowStringValue._Bxty* h) { }
-    internal static void ResetQyObject(std.NarrowStringValue* h) { }
+    internal static void ResetNarrowStringValueBxtyState(std.NarrowStringValue._Bxty* h) { }
+    internal static void ResetNarrowStringValueObject(std.NarrowStringValue* h) { }
 
-    internal static ulong GetOpMaxSize(std.NarrowCharAllocator* __unnamed000) { return ulong.MaxValue; }
+    internal static ulong GetNarrowCharAllocatorMaxSize(std.NarrowCharAllocator* __unnamed000) { return ulong.MaxValue; }
 
-    internal static std.WideCharAllocator* CastLlToUjAlt(std.WideStringStorage* h) { return ((std.WideCharAllocator*)h); }
+    internal static std.WideCharAllocator* CastWideStringStorageToAllocatorAlt(std.WideStringStorage* h) { return ((std.WideCharAllocator*)h); }
 
-    internal static void AssignLl(std.WideStringStorage* h, std.WideStringStorage* __unnamed001) { }
+    internal static void AssignWideStringStorage(std.WideStringStorage* h, std.WideStringStorage* __unnamed001) { }
 
     /// <summary>
     /// This is one less than long.MaxValue.
     /// </summary>
-    internal static ulong GetLlMaxSize(std.WideStringStorage* h) { return 9223372036854775806ul; }
+    internal static ulong GetWideStringStorageMaxSize(std.WideStringStorage* h) { return 9223372036854775806ul; }
 
     internal static void DeallocateCharBuffer(std.WideCharAllocator* _Al, char* _Old_ptr, ulong _Capacity)
     {
@@ -553,9 +553,9 @@ internal unsafe partial class Module1
         DeallocateBytes(_Old_ptr, (_Capacity + 1) * 2);
     }
 
-    internal static void AssignBs(std.NarrowStringStorage* h, std.NarrowStringStorage* __unnamed001) { }
+    internal static void AssignNarrowStringStorage(std.NarrowStringStorage* h, std.NarrowStringStorage* __unnamed001) { }
 
-    internal static void DeallocateOpBuffer(std.NarrowCharAllocator* _Al, sbyte* _Old_ptr, ulong _Capacity)
+    internal static void DeallocateNarrowCharBuffer(std.NarrowCharAllocator* _Al, sbyte* _Old_ptr, ulong _Capacity)
     {
         // This is the narrow counterpart of the rule above: capacity plus one terminator byte, so
         // a capacity of 15 frees 16 bytes.
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// There is no terminator slot here, because the count is the exact number of bytes. This
-    /// differs from AllocateOpBuffer.
+    /// differs from AllocateNarrowCharBuffer.
     /// </summary>
     internal static sbyte* AllocateSbyteBuffer(std.NarrowCharAllocator* _Al, ulong* _Count) { return ((sbyte*)AllocateRawBytes(((ulong*)_Count)[0] * 1)); }
 
@@ -621,20 +621,20 @@ internal unsafe partial class Module1
 
     internal static void ResetSbytePtrObject(sbyte** _Obj) { }
 
-    internal static std.WideCharAllocator* CastSjToUjAlt(std.WideStringPair* h) { return ((std.WideCharAllocator*)h); }
+    internal static std.WideCharAllocator* CastWideStringPairToAllocatorAlt(std.WideStringPair* h) { return ((std.WideCharAllocator*)h); }
 
-    internal static ulong GetUjMaxSize(std.WideCharAllocator* _Al) { return (((long)0x7FFFFFFFFFFFFFFFul)); }
+    internal static ulong GetWideCharAllocatorMaxSize(std.WideCharAllocator* _Al) { return (((long)0x7FFFFFFFFFFFFFFFul)); }
 
     internal static void CopySbyteValueAlt(sbyte* _Left, sbyte* _Right) { _Left[0] = _Right[0]; }
 
     internal static void CopyCharValueAlt(char* _Left, char* _Right) { ((ushort*)_Left)[0] = ((ushort*)_Right)[0]; }
 
-    internal static void DeallocateUjCharBuffer(std.WideCharAllocator* __unnamed000, char* _Ptr, ulong _Count)
+    internal static void DeallocateWideAllocatorCharBuffer(std.WideCharAllocator* __unnamed000, char* _Ptr, ulong _Count)
     {
         DeallocateBytes(_Ptr, _Count * 2);
     }
 
-    internal static void DeallocateOpSbyteBuffer(std.NarrowCharAllocator* __unnamed000, sbyte* _Ptr, ulong _Count) { DeallocateBytes(_Ptr, _Count); }
+    internal static void DeallocateNarrowAllocatorSbyteBuffer(std.NarrowCharAllocator* __unnamed000, sbyte* _Ptr, ulong _Count) { DeallocateBytes(_Ptr, _Count); }
 
     internal static void* AllocateRawBytes(ulong _Bytes)
     {
@@ -647,7 +647,7 @@ internal unsafe partial class Module1
         { return @new(_Bytes); }
     }
 
-    internal static char* AllocateUjCharBuffer(std.WideCharAllocator* __unnamed000, ulong _Count)
+    internal static char* AllocateWideAllocatorCharBuffer(std.WideCharAllocator* __unnamed000, ulong _Count)
     {
         // The same overflow guard applies: counts above long.MaxValue throw, so doubling cannot
         // wrap.
@@ -655,7 +655,7 @@ internal unsafe partial class Module1
         return ((char*)AllocateRawBytes(_Count * 2));
     }
 
-    internal static sbyte* AllocateOpSbyteBuffer(std.NarrowCharAllocator* __unnamed000, ulong _Count) { return ((sbyte*)AllocateRawBytes(_Count)); }
+    internal static sbyte* AllocateNarrowAllocatorSbyteBuffer(std.NarrowCharAllocator* __unnamed000, ulong _Count) { return ((sbyte*)AllocateRawBytes(_Count)); }
 
     internal static ulong ComputeCharByteCount(ulong _Bytes)
     {
@@ -689,9 +689,9 @@ internal unsafe partial class Module1
         return new Autodesk.Revit.Proxy.DB.BackgroundSettingsProxy(pNativeObj, owned);
     }
 
-    internal static void ReleaseAjpBox(APIUnmanagedBoxes.TypeBoxHandle* h) { FreeGcHandle((GcHandleHolder*)h); }
+    internal static void ReleaseTypeBox(APIUnmanagedBoxes.TypeBoxHandle* h) { FreeGcHandle((GcHandleHolder*)h); }
 
-    internal static APIUnmanagedBoxes.TypeBoxHandle* AssignAjpBox(
+    internal static APIUnmanagedBoxes.TypeBoxHandle* AssignTypeBox(
     APIUnmanagedBoxes.TypeBoxHandle* h,
     APIUnmanagedBoxes.TypeBoxHandle* __unnamed001)
     {
