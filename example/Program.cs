@@ -27,8 +27,8 @@ internal static unsafe class Program
 		IList<IndexTriangleProxy> triangles = new List<IndexTriangleProxy> { new IndexTriangleProxy(0, 1, 2) };
 		var convParam = new ManagedProxyToNativeParameter("vertices", ManagedProxyToNativeOption.DisallowNull);
 
-		OpaqueHandleE vertexHandle;
-		OpaqueHandleA triangleHandle;
+		VertexPositionColoredVector vertexHandle;
+		IndexTriangleVector triangleHandle;
 		Module1.InitVertexPositionColoredVector(&vertexHandle);
 		Module1.InitIndexTriangleVector(&triangleHandle);
 		Module1.ConvertVertexPositionColoredListToNative(ref vertices, &vertexHandle, convParam);

@@ -470,61 +470,61 @@ internal partial class Module1
     /// must be at least 8 bytes long, and any bytes after the first 8 are left as they are. The
     /// other Init and Reset methods in this region do the same for their handle types.
     /// </summary>
-    internal static unsafe OpaqueHandleG* InitVertexPositionVector(OpaqueHandleG* h)
+    internal static unsafe VertexPositionVector* InitVertexPositionVector(VertexPositionVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe OpaqueHandleF* InitVertexPositionNormalVector(OpaqueHandleF* h)
+    internal static unsafe VertexPositionNormalVector* InitVertexPositionNormalVector(VertexPositionNormalVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe OpaqueHandleE* InitVertexPositionColoredVector(OpaqueHandleE* h)
+    internal static unsafe VertexPositionColoredVector* InitVertexPositionColoredVector(VertexPositionColoredVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe OpaqueHandleD* InitVertexPositionNormalColoredVector(OpaqueHandleD* h)
+    internal static unsafe VertexPositionNormalColoredVector* InitVertexPositionNormalColoredVector(VertexPositionNormalColoredVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe OpaqueHandleC* InitIndexPointVector(OpaqueHandleC* h)
+    internal static unsafe IndexPointVector* InitIndexPointVector(IndexPointVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe OpaqueHandleB* InitIndexLineVector(OpaqueHandleB* h)
+    internal static unsafe IndexLineVector* InitIndexLineVector(IndexLineVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe OpaqueHandleA* InitIndexTriangleVector(OpaqueHandleA* h)
+    internal static unsafe IndexTriangleVector* InitIndexTriangleVector(IndexTriangleVector* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe DoubleIteratorHandle* ResetNativeHandle(DoubleIteratorHandle* h)
+    internal static unsafe DoubleListNative* ResetNativeDoubleList(DoubleListNative* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe FillGridArrayNative* ResetNativeFillPatternList(FillGridArrayNative* h)
+    internal static unsafe FillGridArrayNative* ResetNativeFillGridList(FillGridArrayNative* h)
     {
         *(long*)h = 0L;
         return h;
     }
 
-    internal static unsafe SmallHandle* ResetNativeRenderingSettingsList(SmallHandle* h)
+    internal static unsafe FillPatternListNative* ResetNativeFillPatternList(FillPatternListNative* h)
     {
         *(long*)h = 0L;
         return h;
@@ -760,7 +760,7 @@ internal partial class Module1
         ConvertVertexPositionToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertVertexPositionListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionProxy> managedObj, OpaqueHandleG* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertVertexPositionListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionProxy> managedObj, VertexPositionVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         // The tag is default-initialised and nothing is set on it here. managedObj goes on by ref,
         // so the list converter may replace the caller's list.
@@ -772,7 +772,7 @@ internal partial class Module1
     /// Returns the handle itself. Each Get...VectorPointer method below does the same for its own
     /// handle type.
     /// </summary>
-    internal static unsafe OpaqueHandleG* GetVertexPositionVectorPointer(OpaqueHandleG* handle)
+    internal static unsafe VertexPositionVector* GetVertexPositionVectorPointer(VertexPositionVector* handle)
     {
         return handle;
     }
@@ -782,13 +782,13 @@ internal partial class Module1
         ConvertVertexPositionNormalToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertVertexPositionNormalListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionNormalProxy> managedObj, OpaqueHandleF* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertVertexPositionNormalListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionNormalProxy> managedObj, VertexPositionNormalVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr tag = default;
         VertexPositionNormalToNative(ref managedObj, nativeObj, convParam, tag);
     }
 
-    internal static unsafe OpaqueHandleF* GetVertexPositionNormalVectorPointer(OpaqueHandleF* handle)
+    internal static unsafe VertexPositionNormalVector* GetVertexPositionNormalVectorPointer(VertexPositionNormalVector* handle)
     {
         return handle;
     }
@@ -798,13 +798,13 @@ internal partial class Module1
         ConvertVertexPositionColoredToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertVertexPositionColoredListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionColoredProxy> managedObj, OpaqueHandleE* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertVertexPositionColoredListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionColoredProxy> managedObj, VertexPositionColoredVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr tag = default;
         VertexPositionColoredToNative(ref managedObj, nativeObj, convParam, tag);
     }
 
-    internal static unsafe OpaqueHandleE* GetVertexPositionColoredVectorPointer(OpaqueHandleE* handle)
+    internal static unsafe VertexPositionColoredVector* GetVertexPositionColoredVectorPointer(VertexPositionColoredVector* handle)
     {
         return handle;
     }
@@ -814,13 +814,13 @@ internal partial class Module1
         ConvertVertexPositionNormalColoredToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertVertexPositionNormalColoredListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionNormalColoredProxy> managedObj, OpaqueHandleD* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertVertexPositionNormalColoredListToNative(ref IList<NativeProxyDirectContext3D.VertexPositionNormalColoredProxy> managedObj, VertexPositionNormalColoredVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr tag = default;
         VertexPositionNormalColoredToNative(ref managedObj, nativeObj, convParam, tag);
     }
 
-    internal static unsafe OpaqueHandleD* GetVertexPositionNormalColoredVectorPointer(OpaqueHandleD* handle)
+    internal static unsafe VertexPositionNormalColoredVector* GetVertexPositionNormalColoredVectorPointer(VertexPositionNormalColoredVector* handle)
     {
         return handle;
     }
@@ -835,13 +835,13 @@ internal partial class Module1
         ConvertIndexPointToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertIndexPointListToNative(ref IList<NativeProxyDirectContext3D.IndexPointProxy> managedObj, OpaqueHandleC* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertIndexPointListToNative(ref IList<NativeProxyDirectContext3D.IndexPointProxy> managedObj, IndexPointVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr tag = default;
         MarshalIndexPointToNative(ref managedObj, nativeObj, convParam, tag);
     }
 
-    internal static unsafe OpaqueHandleC* GetIndexPointVectorPointer(OpaqueHandleC* handle)
+    internal static unsafe IndexPointVector* GetIndexPointVectorPointer(IndexPointVector* handle)
     {
         return handle;
     }
@@ -851,13 +851,13 @@ internal partial class Module1
         ConvertIndexLineToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertIndexLineListToNative(ref IList<NativeProxyDirectContext3D.IndexLineProxy> managedObj, OpaqueHandleB* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertIndexLineListToNative(ref IList<NativeProxyDirectContext3D.IndexLineProxy> managedObj, IndexLineVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr tag = default;
         MarshalIndexLineToNative(ref managedObj, nativeObj, convParam, tag);
     }
 
-    internal static unsafe OpaqueHandleB* GetIndexLineVectorPointer(OpaqueHandleB* handle)
+    internal static unsafe IndexLineVector* GetIndexLineVectorPointer(IndexLineVector* handle)
     {
         return handle;
     }
@@ -867,13 +867,13 @@ internal partial class Module1
         ConvertIndexTriangleToNative(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void ConvertIndexTriangleListToNative(ref IList<NativeProxyDirectContext3D.IndexTriangleProxy> managedObj, OpaqueHandleA* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void ConvertIndexTriangleListToNative(ref IList<NativeProxyDirectContext3D.IndexTriangleProxy> managedObj, IndexTriangleVector* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr tag = default;
         MarshalIndexTriangleToNative(ref managedObj, nativeObj, convParam, tag);
     }
 
-    internal static unsafe OpaqueHandleA* GetIndexTriangleVectorPointer(OpaqueHandleA* handle)
+    internal static unsafe IndexTriangleVector* GetIndexTriangleVectorPointer(IndexTriangleVector* handle)
     {
         return handle;
     }

@@ -5,7 +5,7 @@ using Autodesk.Revit.Proxy.Exceptions;
 /// <summary>
 /// Module1's DirectContext3D marshalling: streams, camera and clip planes from native memory, the
 /// vertices and index primitives to native pointers, one by one or as a native vector of pointers.
-/// OpaqueHandleA..G hold the address of a NativeVector of 8-byte pointers: A index triangles,
+/// IndexTriangleVector..G hold the address of a NativeVector of 8-byte pointers: A index triangles,
 /// B index lines, C index points, D vertices PositionNormalColored, E PositionColored,
 /// F PositionNormal, G Position. The vectors point at the primitives; the proxies keep owning them.
 /// </summary>
@@ -39,13 +39,13 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A new list with a proxy for each 48-byte clip plane of the native vector, in order.
 	/// </summary>
-	internal static void cs_marshal_2_managed_array_implicit_ClipPlaneProxy(ClipPlaneIteratorHandle* nativeObj, ref IList<ClipPlaneProxy> managedObj, _api_proxytype_tag_arr tag)
+	internal static void cs_marshal_2_managed_array_implicit_ClipPlaneProxy(ClipPlaneListNative* nativeObj, ref IList<ClipPlaneProxy> managedObj, _api_proxytype_tag_arr tag)
 	{
 		var list = new List<ClipPlaneProxy>();
 		StdCompat.ClipPlaneIterator it, end;
 		IteratorInitFromClipPlaneRange(nativeObj, &it);
 		*(byte**)&end = (*(NativeVector**)nativeObj)->Last;
-		for (; !IteratorEqualsClipPlane(&it, &end); IteratorAdvance48(&it))
+		for (; !IteratorEqualsClipPlane(&it, &end); IteratorAdvanceClipPlane(&it))
 		{
 			ClipPlaneProxy plane = null;
 			ConvertClipPlaneToManaged(IteratorDereferenceClipPlane(&it), ref plane);
@@ -114,13 +114,13 @@ internal unsafe partial class Module1
 	}
 
 	// The lists to native: the handle gets a new vector of the primitives' pointers, in order.
-	internal static void VertexPositionToNative(ref IList<VertexPositionProxy> managedObj, OpaqueHandleG* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionProxy, DirectContext3DVertexPosition>(managedObj, nativeObj, convParam, &ConvertVertexPositionToNative); }
-	internal static void VertexPositionNormalToNative(ref IList<VertexPositionNormalProxy> managedObj, OpaqueHandleF* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionNormalProxy, DirectContext3DVertexPositionNormal>(managedObj, nativeObj, convParam, &ConvertVertexPositionNormalToNative); }
-	internal static void VertexPositionColoredToNative(ref IList<VertexPositionColoredProxy> managedObj, OpaqueHandleE* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionColoredProxy, DirectContext3DVertexPositionColored>(managedObj, nativeObj, convParam, &ConvertVertexPositionColoredToNative); }
-	internal static void VertexPositionNormalColoredToNative(ref IList<VertexPositionNormalColoredProxy> managedObj, OpaqueHandleD* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionNormalColoredProxy, DirectContext3DVertexPositionNormalColored>(managedObj, nativeObj, convParam, &ConvertVertexPositionNormalColoredToNative); }
-	internal static void MarshalIndexPointToNative(ref IList<IndexPointProxy> managedObj, OpaqueHandleC* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<IndexPointProxy, DirectContext3DIndexPoint>(managedObj, nativeObj, convParam, &ConvertIndexPointToNative); }
-	internal static void MarshalIndexLineToNative(ref IList<IndexLineProxy> managedObj, OpaqueHandleB* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<IndexLineProxy, DirectContext3DIndexLine>(managedObj, nativeObj, convParam, &ConvertIndexLineToNative); }
-	internal static void MarshalIndexTriangleToNative(ref IList<IndexTriangleProxy> managedObj, OpaqueHandleA* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<IndexTriangleProxy, DirectContext3DIndexTriangle>(managedObj, nativeObj, convParam, &ConvertIndexTriangleToNative); }
+	internal static void VertexPositionToNative(ref IList<VertexPositionProxy> managedObj, VertexPositionVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionProxy, DirectContext3DVertexPosition>(managedObj, nativeObj, convParam, &ConvertVertexPositionToNative); }
+	internal static void VertexPositionNormalToNative(ref IList<VertexPositionNormalProxy> managedObj, VertexPositionNormalVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionNormalProxy, DirectContext3DVertexPositionNormal>(managedObj, nativeObj, convParam, &ConvertVertexPositionNormalToNative); }
+	internal static void VertexPositionColoredToNative(ref IList<VertexPositionColoredProxy> managedObj, VertexPositionColoredVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionColoredProxy, DirectContext3DVertexPositionColored>(managedObj, nativeObj, convParam, &ConvertVertexPositionColoredToNative); }
+	internal static void VertexPositionNormalColoredToNative(ref IList<VertexPositionNormalColoredProxy> managedObj, VertexPositionNormalColoredVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<VertexPositionNormalColoredProxy, DirectContext3DVertexPositionNormalColored>(managedObj, nativeObj, convParam, &ConvertVertexPositionNormalColoredToNative); }
+	internal static void MarshalIndexPointToNative(ref IList<IndexPointProxy> managedObj, IndexPointVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<IndexPointProxy, DirectContext3DIndexPoint>(managedObj, nativeObj, convParam, &ConvertIndexPointToNative); }
+	internal static void MarshalIndexLineToNative(ref IList<IndexLineProxy> managedObj, IndexLineVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<IndexLineProxy, DirectContext3DIndexLine>(managedObj, nativeObj, convParam, &ConvertIndexLineToNative); }
+	internal static void MarshalIndexTriangleToNative(ref IList<IndexTriangleProxy> managedObj, IndexTriangleVector* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag) { FillPointerVector<IndexTriangleProxy, DirectContext3DIndexTriangle>(managedObj, nativeObj, convParam, &ConvertIndexTriangleToNative); }
 
 	/// <summary>
 	/// Points the handle at a new vector with one pointer slot per proxy, each filled by convert
@@ -136,11 +136,11 @@ internal unsafe partial class Module1
 	}
 
 	// h gets an independent copy of the pointer vector other holds (the primitives are shared).
-	internal static void CopyOpaqueA(OpaqueHandleA* h, OpaqueHandleA* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
-	internal static void CopyOpaqueB(OpaqueHandleB* h, OpaqueHandleB* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
-	internal static void CopyOpaqueC(OpaqueHandleC* h, OpaqueHandleC* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
-	internal static void CopyOpaqueD(OpaqueHandleD* h, OpaqueHandleD* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
-	internal static void CopyOpaqueE(OpaqueHandleE* h, OpaqueHandleE* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
-	internal static void CopyOpaqueF(OpaqueHandleF* h, OpaqueHandleF* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
-	internal static void CopyOpaqueG(OpaqueHandleG* h, OpaqueHandleG* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyIndexTriangleVector(IndexTriangleVector* h, IndexTriangleVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyIndexLineVector(IndexLineVector* h, IndexLineVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyIndexPointVector(IndexPointVector* h, IndexPointVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyVertexPositionNormalColoredVector(VertexPositionNormalColoredVector* h, VertexPositionNormalColoredVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyVertexPositionColoredVector(VertexPositionColoredVector* h, VertexPositionColoredVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyVertexPositionNormalVector(VertexPositionNormalVector* h, VertexPositionNormalVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
+	internal static void CopyVertexPositionVector(VertexPositionVector* h, VertexPositionVector* other) { *(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, (ulong)sizeof(void*)); }
 }

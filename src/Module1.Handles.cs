@@ -8,7 +8,7 @@ internal partial class Module1
         cs_marshal_2_managed_class_RectangleProxy(nativeObj, ref managedObj);
     }
 
-    internal static unsafe void ClipPlaneListFromNative(ClipPlaneIteratorHandle* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.DirectContext3D.ClipPlaneProxy> managedObj)
+    internal static unsafe void ClipPlaneListFromNative(ClipPlaneListNative* nativeObj, ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.DirectContext3D.ClipPlaneProxy> managedObj)
     {
         // The tag value is never read. Its type picks the array marshalling overload.
         _api_proxytype_tag_arr __cs_proxytype_tag;
@@ -40,13 +40,13 @@ internal partial class Module1
         cs_marshal_2_native_class_implicit_UVProxy(managedObj, nativeObj, convParam);
     }
 
-    internal static unsafe void DoubleListFromNative(DoubleIteratorHandle* nativeObj, ref System.Collections.Generic.IList<double> managedObj)
+    internal static unsafe void DoubleListFromNative(DoubleListNative* nativeObj, ref System.Collections.Generic.IList<double> managedObj)
     {
         _api_proxytype_tag_arr __cs_proxytype_tag;
         cs_marshal_2_managed_array_implicit_double(nativeObj, ref managedObj, __cs_proxytype_tag);
     }
 
-    internal static unsafe void DoubleListToNative(ref System.Collections.Generic.IList<double> managedObj, DoubleIteratorHandle* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void DoubleListToNative(ref System.Collections.Generic.IList<double> managedObj, DoubleListNative* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr __cs_proxytype_tag;
         cs_marshal_2_native_array_implicit_double(ref managedObj, nativeObj, convParam, __cs_proxytype_tag);
@@ -121,7 +121,7 @@ internal partial class Module1
         cs_marshal_2_native_array_implicit_FillGridProxy(ref managedObj, nativeObj, convParam, __cs_proxytype_tag);
     }
 
-    internal static unsafe void FillPatternListToNative(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.FillPatternProxy> managedObj, SmallHandle* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static unsafe void FillPatternListToNative(ref System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.FillPatternProxy> managedObj, FillPatternListNative* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         _api_proxytype_tag_arr __cs_proxytype_tag;
         cs_marshal_2_native_array_implicit_FillPatternProxy(ref managedObj, nativeObj, convParam, __cs_proxytype_tag);
@@ -809,70 +809,70 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleA* ResetAndCopyOpaqueA(OpaqueHandleA* h, OpaqueHandleA* other)
+    internal static unsafe IndexTriangleVector* ResetAndCopyIndexTriangleVector(IndexTriangleVector* h, IndexTriangleVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueA(h, other);
+        CopyIndexTriangleVector(h, other);
         return h;
     }
 
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleB* ResetAndCopyOpaqueB(OpaqueHandleB* h, OpaqueHandleB* other)
+    internal static unsafe IndexLineVector* ResetAndCopyIndexLineVector(IndexLineVector* h, IndexLineVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueB(h, other);
+        CopyIndexLineVector(h, other);
         return h;
     }
 
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleC* ResetAndCopyOpaqueC(OpaqueHandleC* h, OpaqueHandleC* other)
+    internal static unsafe IndexPointVector* ResetAndCopyIndexPointVector(IndexPointVector* h, IndexPointVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueC(h, other);
+        CopyIndexPointVector(h, other);
         return h;
     }
 
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleD* ResetAndCopyOpaqueD(OpaqueHandleD* h, OpaqueHandleD* other)
+    internal static unsafe VertexPositionNormalColoredVector* ResetAndCopyVertexPositionNormalColoredVector(VertexPositionNormalColoredVector* h, VertexPositionNormalColoredVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueD(h, other);
+        CopyVertexPositionNormalColoredVector(h, other);
         return h;
     }
 
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleE* ResetAndCopyOpaqueE(OpaqueHandleE* h, OpaqueHandleE* other)
+    internal static unsafe VertexPositionColoredVector* ResetAndCopyVertexPositionColoredVector(VertexPositionColoredVector* h, VertexPositionColoredVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueE(h, other);
+        CopyVertexPositionColoredVector(h, other);
         return h;
     }
 
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleF* ResetAndCopyOpaqueF(OpaqueHandleF* h, OpaqueHandleF* other)
+    internal static unsafe VertexPositionNormalVector* ResetAndCopyVertexPositionNormalVector(VertexPositionNormalVector* h, VertexPositionNormalVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueF(h, other);
+        CopyVertexPositionNormalVector(h, other);
         return h;
     }
 
     /// <summary>
     /// Zeroes the destination first so the copy routine starts from an empty handle.
     /// </summary>
-    internal static unsafe OpaqueHandleG* ResetAndCopyOpaqueG(OpaqueHandleG* h, OpaqueHandleG* other)
+    internal static unsafe VertexPositionVector* ResetAndCopyVertexPositionVector(VertexPositionVector* h, VertexPositionVector* other)
     {
         *(long*)h = 0L;
-        CopyOpaqueG(h, other);
+        CopyVertexPositionVector(h, other);
         return h;
     }
 
@@ -953,7 +953,7 @@ internal partial class Module1
     /// <summary>
     /// Zeroes the destination first so CopyDoubleList starts from an empty handle.
     /// </summary>
-    internal static unsafe DoubleIteratorHandle* ResetAndCopyDoubleList(DoubleIteratorHandle* h, DoubleIteratorHandle* other)
+    internal static unsafe DoubleListNative* ResetAndCopyDoubleList(DoubleListNative* h, DoubleListNative* other)
     {
         *(long*)h = 0L;
         CopyDoubleList(h, other);

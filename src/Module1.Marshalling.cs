@@ -16,21 +16,21 @@ internal partial class Module1
         // bit.
         managedObj = *(byte*)nativeObj != 0;
     }
-    internal static unsafe void MarshalVertexStreamPositionToNative(DirectContext3DVertexStreamPosition* nativeObj, ref VertexStreamPositionProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalVertexStreamPositionFromNative(DirectContext3DVertexStreamPosition* nativeObj, ref VertexStreamPositionProxy managedObj, _api_proxytype_tag_refclass tag)
     {
-        // The native vertex stream is filled from the proxy. The argument order puts the native
+        // The proxy is filled from the native vertex stream. The argument order puts the native
         // object first, unlike the pointer-to-pointer converters.
         CopyVertexStreamPositionFromNative(nativeObj, ref managedObj);
     }
-    internal static unsafe void MarshalVertexStreamPositionNormalToNative(DirectContext3DVertexStreamPositionNormal* nativeObj, ref VertexStreamPositionNormalProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalVertexStreamPositionNormalFromNative(DirectContext3DVertexStreamPositionNormal* nativeObj, ref VertexStreamPositionNormalProxy managedObj, _api_proxytype_tag_refclass tag)
     {
         CopyVertexStreamPositionNormalFromNative(nativeObj, ref managedObj);
     }
-    internal static unsafe void MarshalVertexStreamPositionColoredToNative(DirectContext3DVertexStreamPositionColored* nativeObj, ref VertexStreamPositionColoredProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalVertexStreamPositionColoredFromNative(DirectContext3DVertexStreamPositionColored* nativeObj, ref VertexStreamPositionColoredProxy managedObj, _api_proxytype_tag_refclass tag)
     {
         CopyVertexStreamPositionColoredFromNative(nativeObj, ref managedObj);
     }
-    internal static unsafe void MarshalVertexStreamPositionNormalColoredToNative(DirectContext3DVertexStreamPositionNormalColored* nativeObj, ref VertexStreamPositionNormalColoredProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalVertexStreamPositionNormalColoredFromNative(DirectContext3DVertexStreamPositionNormalColored* nativeObj, ref VertexStreamPositionNormalColoredProxy managedObj, _api_proxytype_tag_refclass tag)
     {
         CopyVertexStreamPositionNormalColoredFromNative(nativeObj, ref managedObj);
     }
@@ -48,15 +48,15 @@ internal partial class Module1
     {
         ConvertIndexTriangleToNative(managedObj, nativeObj, convParam);
     }
-    internal static unsafe void MarshalIndexStreamPointToNative(DirectContext3DIndexStreamPoint* nativeObj, ref IndexStreamPointProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalIndexStreamPointFromNative(DirectContext3DIndexStreamPoint* nativeObj, ref IndexStreamPointProxy managedObj, _api_proxytype_tag_refclass tag)
     {
         CopyIndexStreamPointFromNative(nativeObj, ref managedObj);
     }
-    internal static unsafe void MarshalIndexStreamLineToNative(DirectContext3DIndexStreamLine* nativeObj, ref IndexStreamLineProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalIndexStreamLineFromNative(DirectContext3DIndexStreamLine* nativeObj, ref IndexStreamLineProxy managedObj, _api_proxytype_tag_refclass tag)
     {
         CopyIndexStreamLineFromNative(nativeObj, ref managedObj);
     }
-    internal static unsafe void MarshalIndexStreamTriangleToNative(DirectContext3DIndexStreamTriangle* nativeObj, ref IndexStreamTriangleProxy managedObj, _api_proxytype_tag_refclass tag)
+    internal static unsafe void MarshalIndexStreamTriangleFromNative(DirectContext3DIndexStreamTriangle* nativeObj, ref IndexStreamTriangleProxy managedObj, _api_proxytype_tag_refclass tag)
     {
         CopyIndexStreamTriangleFromNative(nativeObj, ref managedObj);
     }
@@ -309,7 +309,7 @@ internal partial class Module1
     {
         // The link is reinterpreted as a ProxyLink, and the target it holds is cast back to
         // PatternPlacer.
-        return (PatternPlacer*)gqc((ProxyLink*)h);
+        return (PatternPlacer*)ProxyLink_GetTarget((ProxyLink*)h);
     }
     internal static unsafe PatternPlacerLink* SetPatternPlacerLink(PatternPlacerLink* h, PatternPlacer* ptr)
     {
@@ -318,7 +318,7 @@ internal partial class Module1
         // dereferencing null.
         if (ptr != null)
         {
-            n = gqe((ReferenceableClass*)ptr);
+            n = ReferenceableClass_AddReference((ReferenceableClass*)ptr);
         }
         else
         {
@@ -326,7 +326,7 @@ internal partial class Module1
         }
         // The link is updated in place, and the same pointer is returned so that calls can be
         // chained.
-        gqf((ProxyLink*)h, n);
+        ProxyLink_Set((ProxyLink*)h, n);
         return h;
     }
     internal static unsafe void ReleaseBufferUnused(ulong count, void* buffer)
@@ -362,7 +362,7 @@ internal partial class Module1
     }
     internal static unsafe void* DestroyProxyLink(PatternPlacerLink* h, uint flags)
     {
-        haj((ProxyLink*)h);
+        ProxyLink_Release((ProxyLink*)h);
         // Same flag rule: bit 0 also frees the 8-byte link object. The link is always released
         // first, so the storage is never freed while it still refers to something.
         if ((flags & 1) != 0)
@@ -395,7 +395,7 @@ internal partial class Module1
     }
     internal static unsafe void* DestroyProxyLinkHandle(ProxyLinkHandle* h, uint flags)
     {
-        haj((ProxyLink*)h);
+        ProxyLink_Release((ProxyLink*)h);
         // Bit 0 frees the 8-byte holder after the link is released. With flags 0, the memory stays
         // with the caller.
         if ((flags & 1) != 0)
@@ -407,11 +407,11 @@ internal partial class Module1
     internal static unsafe void ReleaseProxyLink(PatternPlacerLink* h)
     {
         // This releases only the link's reference. The 8-byte link storage stays with the caller.
-        haj((ProxyLink*)h);
+        ProxyLink_Release((ProxyLink*)h);
     }
     internal static unsafe void ReleaseProxyLinkHandle(ProxyLinkHandle* h)
     {
-        haj((ProxyLink*)h);
+        ProxyLink_Release((ProxyLink*)h);
     }
     internal static unsafe DirectContext3DVertexPosition* IdentityVertexPosition(DirectContext3DVertexPosition* t)
     {
@@ -555,7 +555,7 @@ internal partial class Module1
     /// The iterator holds a raw address and moves one element forward by adding 16 bytes. The
     /// stride must match the element layout, or dereferencing lands mid-element.
     /// </summary>
-    internal static unsafe StdCompat.LineSegIterator* IteratorAdvance16(StdCompat.LineSegIterator* h)
+    internal static unsafe StdCompat.LineSegIterator* IteratorAdvanceLineSeg(StdCompat.LineSegIterator* h)
     {
         *(long*)h = *(long*)h + 16L;
         return h;
@@ -568,7 +568,7 @@ internal partial class Module1
     }
     internal static unsafe StdCompat.LineSegIterator* IteratorInitFromLineSegRange(LinePatternSegmentListNative* h, StdCompat.LineSegIterator* n)
     {
-        *(long*)n = gpz(*(long*)h);
+        *(long*)n = NativeRange_First(*(long*)h);
         return n;
     }
     internal static unsafe StdCompat.LineSegIterator* IteratorCopyLineSeg(LinePatternSegmentListNative* h, StdCompat.LineSegIterator* n)
@@ -584,7 +584,7 @@ internal partial class Module1
     /// <summary>
     /// The iterator advances by 8 bytes per step, which is one pointer-sized slot.
     /// </summary>
-    internal static unsafe StdCompat.FillGridIterator* IteratorAdvance8(StdCompat.FillGridIterator* h)
+    internal static unsafe StdCompat.FillGridIterator* IteratorAdvanceFillGrid(StdCompat.FillGridIterator* h)
     {
         *(long*)h = *(long*)h + 8L;
         return h;
@@ -593,12 +593,12 @@ internal partial class Module1
     {
         return *(FillGridHandle**)h;
     }
-    internal static unsafe StdCompat.FillGridIterator* IteratorInitFromFillGridRange(AosIteratorHandle* h, StdCompat.FillGridIterator* n)
+    internal static unsafe StdCompat.FillGridIterator* IteratorInitFromFillGridRange(FillGridRangeNative* h, StdCompat.FillGridIterator* n)
     {
-        *(long*)n = gpz(*(long*)h);
+        *(long*)n = NativeRange_First(*(long*)h);
         return n;
     }
-    internal static unsafe StdCompat.FillGridIterator* IteratorCopyFillGrid(AosIteratorHandle* h, StdCompat.FillGridIterator* n)
+    internal static unsafe StdCompat.FillGridIterator* IteratorCopyFillGrid(FillGridRangeNative* h, StdCompat.FillGridIterator* n)
     {
         *(long*)n = *(long*)h;
         return n;
@@ -612,7 +612,7 @@ internal partial class Module1
     /// The iterator advances by 48 bytes per step, which is the stride of one element in this
     /// range.
     /// </summary>
-    internal static unsafe StdCompat.ClipPlaneIterator* IteratorAdvance48(StdCompat.ClipPlaneIterator* h)
+    internal static unsafe StdCompat.ClipPlaneIterator* IteratorAdvanceClipPlane(StdCompat.ClipPlaneIterator* h)
     {
         *(long*)h = *(long*)h + 48L;
         return h;
@@ -621,12 +621,12 @@ internal partial class Module1
     {
         return *(ClipPlane**)h;
     }
-    internal static unsafe StdCompat.ClipPlaneIterator* IteratorInitFromClipPlaneRange(ClipPlaneIteratorHandle* h, StdCompat.ClipPlaneIterator* n)
+    internal static unsafe StdCompat.ClipPlaneIterator* IteratorInitFromClipPlaneRange(ClipPlaneListNative* h, StdCompat.ClipPlaneIterator* n)
     {
-        *(long*)n = gpz(*(long*)h);
+        *(long*)n = NativeRange_First(*(long*)h);
         return n;
     }
-    internal static unsafe StdCompat.ClipPlaneIterator* IteratorCopyClipPlane(ClipPlaneIteratorHandle* h, StdCompat.ClipPlaneIterator* n)
+    internal static unsafe StdCompat.ClipPlaneIterator* IteratorCopyClipPlane(ClipPlaneListNative* h, StdCompat.ClipPlaneIterator* n)
     {
         *(long*)n = *(long*)h;
         return n;
@@ -648,19 +648,19 @@ internal partial class Module1
     {
         return *(double**)h;
     }
-    internal static unsafe StdCompat.DoubleIterator* IteratorInitFromDoubleRange(DoubleIteratorHandle* h, StdCompat.DoubleIterator* n)
+    internal static unsafe StdCompat.DoubleIterator* IteratorInitFromDoubleRange(DoubleListNative* h, StdCompat.DoubleIterator* n)
     {
-        *(long*)n = gpz(*(long*)h);
+        *(long*)n = NativeRange_First(*(long*)h);
         return n;
     }
-    internal static unsafe StdCompat.DoubleIterator* IteratorCopyDouble(DoubleIteratorHandle* h, StdCompat.DoubleIterator* n)
+    internal static unsafe StdCompat.DoubleIterator* IteratorCopyDouble(DoubleListNative* h, StdCompat.DoubleIterator* n)
     {
         *(long*)n = *(long*)h;
         return n;
     }
     internal static unsafe void DeallocateNode(crs.NodeAllocator* _Al, std.NodeBlock* _Ptr)
     {
-        gff(_Ptr);
+        FreeNodeBlock(_Ptr);
     }
     internal static unsafe LineSeg** IdentityLineSegPointer(LineSeg** _Arg)
     {

@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 		StdCompat.LineSegIterator it, end;
 		IteratorInitFromLineSegRange(nativeObj, &it);
 		*(byte**)&end = (*(NativeVector**)nativeObj)->Last;
-		for (; !IteratorEqualsLineSeg(&it, &end); IteratorAdvance16(&it))
+		for (; !IteratorEqualsLineSeg(&it, &end); IteratorAdvanceLineSeg(&it))
 		{
 			LinePatternSegmentProxy segment = null;
 			CopyLinePatternSegmentFromNative(IteratorDereferenceLineSeg(&it), ref segment);
@@ -92,9 +92,9 @@ internal unsafe partial class Module1
 	{
 		var list = new List<FillGridProxy>();
 		StdCompat.FillGridIterator it, end;
-		IteratorInitFromFillGridRange((AosIteratorHandle*)nativeObj, &it);
+		IteratorInitFromFillGridRange((FillGridRangeNative*)nativeObj, &it);
 		*(byte**)&end = (*(NativeVector**)nativeObj)->Last;
-		for (; !IteratorEqualsFillGrid(&it, &end); IteratorAdvance8(&it))
+		for (; !IteratorEqualsFillGrid(&it, &end); IteratorAdvanceFillGrid(&it))
 		{
 			FillGridProxy grid = null;
 			ConvertFillGridFromNative(IteratorDereferenceFillGrid(&it), ref grid);
@@ -116,7 +116,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A new vector of the patterns' pointers, in order, as for fill grids.
 	/// </summary>
-	internal static void cs_marshal_2_native_array_implicit_FillPatternProxy(ref IList<FillPatternProxy> managedObj, SmallHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+	internal static void cs_marshal_2_native_array_implicit_FillPatternProxy(ref IList<FillPatternProxy> managedObj, FillPatternListNative* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
 	{
 		FillPointerVector<FillPatternProxy, FillPattern>(managedObj, nativeObj, convParam, &ConvertFillPatternToNative);
 	}

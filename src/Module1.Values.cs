@@ -60,7 +60,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A new list holding the doubles of the native vector the handle points at, in order.
 	/// </summary>
-	internal static void cs_marshal_2_managed_array_implicit_double(DoubleIteratorHandle* nativeObj, ref IList<double> managedObj, _api_proxytype_tag_arr tag)
+	internal static void cs_marshal_2_managed_array_implicit_double(DoubleListNative* nativeObj, ref IList<double> managedObj, _api_proxytype_tag_arr tag)
 	{
 		var list = new List<double>();
 		StdCompat.DoubleIterator it, end;
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 	/// Points the handle at a new native vector holding the list's doubles in order; an empty list
 	/// gives an empty vector.
 	/// </summary>
-	internal static void cs_marshal_2_native_array_implicit_double(ref IList<double> managedObj, DoubleIteratorHandle* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
+	internal static void cs_marshal_2_native_array_implicit_double(ref IList<double> managedObj, DoubleListNative* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_arr tag)
 	{
 		NativeVector* vector = NativeVector.Create(sizeof(double), (ulong)managedObj.Count);
 		var element = (double*)vector->First;
@@ -87,7 +87,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Points h at an independent copy of the vector other points at.
 	/// </summary>
-	internal static void CopyDoubleList(DoubleIteratorHandle* h, DoubleIteratorHandle* other)
+	internal static void CopyDoubleList(DoubleListNative* h, DoubleListNative* other)
 	{
 		*(NativeVector**)h = NativeVector.Copy(*(NativeVector**)other, sizeof(double));
 	}

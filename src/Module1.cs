@@ -46,7 +46,7 @@ internal unsafe partial class Module1
 
     internal static void ResetCriticalSection(CComCriticalSection* h) { }
 
-    internal static int EnterCriticalSectionChecked(CComCriticalSection* h)
+    internal static int InitializeCriticalSectionChecked(CComCriticalSection* h)
     {
         var hr = 0;
         // A zero return means failure. GetLastError is read straight away, before any other API

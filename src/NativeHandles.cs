@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct AosIteratorHandle
+internal struct FillGridRangeNative
 {
 	private long value;
 }
@@ -35,7 +35,7 @@ internal struct ClipPlaneHandle
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct ClipPlaneIteratorHandle
+internal struct ClipPlaneListNative
 {
 	private long value;
 }
@@ -49,7 +49,7 @@ internal struct ColorWithTransparencyHandle
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct DoubleIteratorHandle
+internal struct DoubleListNative
 {
 	private long value;
 }
@@ -119,49 +119,49 @@ internal struct LineSegHandle
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleA
+internal struct IndexTriangleVector
 {
 	private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleB
+internal struct IndexLineVector
 {
 	private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleC
+internal struct IndexPointVector
 {
 	private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleD
+internal struct VertexPositionNormalColoredVector
 {
 	private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleE
+internal struct VertexPositionColoredVector
 {
 	private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleF
+internal struct VertexPositionNormalVector
 {
 	private long value;
 }
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct OpaqueHandleG
+internal struct VertexPositionVector
 {
 	private long value;
 }
@@ -210,7 +210,7 @@ internal struct ScreenRectangleHandle
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct SmallHandle
+internal struct FillPatternListNative
 {
 	private long value;
 }

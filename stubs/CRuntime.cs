@@ -225,7 +225,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Frees a node block.
 	/// </summary>
-	internal static void gff(std.NodeBlock* block) { delete(block); }
+	internal static void FreeNodeBlock(std.NodeBlock* block) { delete(block); }
 
 	internal static void* memmove(void* destination, void* source, ulong count)
 	{

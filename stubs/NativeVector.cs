@@ -1,6 +1,6 @@
 // Stand-in for the native vector (std::vector) in which the module hands ranges of elements: a
 // 24-byte block with the address of the first element, of one past the last, and of the end of
-// the storage. Handles such as DoubleIteratorHandle or OpaqueHandleA hold the address of this
+// the storage. Handles such as DoubleListNative or IndexTriangleVector hold the address of this
 // block; zero means no vector.
 using System;
 using System.Runtime.InteropServices;
@@ -57,5 +57,5 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The address of the first element of the native range at the given address.
 	/// </summary>
-	internal static long gpz(long range) { return (long)((NativeVector*)range)->First; }
+	internal static long NativeRange_First(long range) { return (long)((NativeVector*)range)->First; }
 }

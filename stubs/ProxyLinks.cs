@@ -1,8 +1,9 @@
 // Stand-in for the host application's reference-counted native objects and the links that hold them:
 // ReferenceableClass (a reference count and a slot for its managed proxy), ProxyLink (an 8-byte slot
-// holding one reference to a ReferenceableClass), the link calls gqc/gqe/gqf/haj, and the pattern
-// placer, a referenceable object of 72 bytes. The count records the holders only: an object is freed
-// by its owner (for a pattern placer, DeletePatternPlacer), not when the count reaches zero.
+// holding one reference to a ReferenceableClass), the link calls (ProxyLink_GetTarget,
+// ReferenceableClass_AddReference, ProxyLink_Set, ProxyLink_Release), and the pattern placer, a
+// referenceable object of 72 bytes. The count records the holders only: an object is freed by its
+// owner (for a pattern placer, DeletePatternPlacer), not when the count reaches zero.
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -78,21 +79,22 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The target a link holds, or null.
 	/// </summary>
-	internal static ReferenceableClass* gqc(ProxyLink* link) { return link->Target; }
+	internal static ReferenceableClass* ProxyLink_GetTarget(ProxyLink* link) { return link->Target; }
 
 	/// <summary>
 	/// A new reference to the target: adds one to its count and returns it.
 	/// </summary>
-	internal static ReferenceableClass* gqe(ReferenceableClass* target)
+	internal static ReferenceableClass* ReferenceableClass_AddReference(ReferenceableClass* target)
 	{
 		Interlocked.Increment(ref target->Count);
 		return target;
 	}
 
 	/// <summary>
-	/// Sets the link to a reference made by gqe (or null), releasing the reference it held before.
+	/// Sets the link to a reference made by ReferenceableClass_AddReference (or null), releasing the
+	/// reference it held before.
 	/// </summary>
-	internal static void gqf(ProxyLink* link, ReferenceableClass* reference)
+	internal static void ProxyLink_Set(ProxyLink* link, ReferenceableClass* reference)
 	{
 		ReferenceableClass* old = link->Target;
 		link->Target = reference;
@@ -103,7 +105,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Releases the reference the link holds and leaves it null.
 	/// </summary>
-	internal static void haj(ProxyLink* link) { gqf(link, null); }
+	internal static void ProxyLink_Release(ProxyLink* link) { ProxyLink_Set(link, null); }
 
 	/// <summary>
 	/// Ends a placer's life: its proxy slot is released. The storage stays with the caller.

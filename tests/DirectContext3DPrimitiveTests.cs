@@ -14,8 +14,8 @@ public unsafe class DirectContext3DPrimitiveTests
 			vertices.Add(new VertexPositionColoredProxy(new XYZProxy(i, i + 0.5, -i), new ColorWithTransparencyProxy((uint)(10 + i), 20, 30, 40)));
 		IList<VertexPositionColoredProxy> vertexList = vertices;
 		IList<IndexTriangleProxy> triangles = new List<IndexTriangleProxy> { new IndexTriangleProxy(2, 0, 1) };
-		OpaqueHandleE vh;
-		OpaqueHandleA th;
+		VertexPositionColoredVector vh;
+		IndexTriangleVector th;
 		Module1.InitVertexPositionColoredVector(&vh);
 		Module1.InitIndexTriangleVector(&th);
 		Module1.ConvertVertexPositionColoredListToNative(ref vertexList, &vh, null);

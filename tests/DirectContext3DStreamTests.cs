@@ -59,7 +59,7 @@ public unsafe class DirectContext3DStreamTests
 			planes[0].Origin[i] = i + 1;
 			planes[1].Normal[i] = -i - 1;
 		}
-		ClipPlaneIteratorHandle handle;
+		ClipPlaneListNative handle;
 		*(NativeVector**)&handle = vector;
 		IList<ClipPlaneProxy> list = null;
 		Module1.ClipPlaneListFromNative(&handle, ref list);

@@ -28,7 +28,7 @@ public unsafe class FillAndRenderingSettingsTests
 		Assert.True(((FillGrid**)vector->First)[0] == null && ((FillGrid**)vector->First)[1] == null);
 
 		FillGridArrayNative array;
-		Module1.ResetNativeFillPatternList(&array);
+		Module1.ResetNativeFillGridList(&array);
 		Module1.FillGridListToNative(ref grids, &array, new ManagedProxyToNativeParameter("grids", ManagedProxyToNativeOption.DisallowNull));
 		NativeVector* back = *(NativeVector**)&array;
 		Assert.Equal(2UL, back->Count((ulong)sizeof(FillGrid*)));

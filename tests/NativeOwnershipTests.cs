@@ -12,7 +12,7 @@ public unsafe class NativeOwnershipTests
 	{
 		NativeVector* range = NativeVector.Create(8, 3);
 		((double*)range->First)[0] = 1.5; ((double*)range->First)[1] = 2.5; ((double*)range->First)[2] = 3.5;
-		DoubleIteratorHandle handle;
+		DoubleListNative handle;
 		*(long*)&handle = (long)range;
 		StdCompat.DoubleIterator it, end;
 		Module1.IteratorInitFromDoubleRange(&handle, &it);

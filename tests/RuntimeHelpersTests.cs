@@ -43,7 +43,7 @@ public unsafe class RuntimeHelpersTests
 	public void CriticalBlockMakesAnotherThreadWaitUntilLeft()
 	{
 		var section = (ATL.CComCriticalSection*)Module1.@new(40);
-		Assert.Equal(0, Module1.EnterCriticalSectionChecked(section));
+		Assert.Equal(0, Module1.InitializeCriticalSectionChecked(section));
 		DiscardedObjectsHospice.CriticalBlock held;
 		Module1.EnterCriticalBlock(&held, (_RTL_CRITICAL_SECTION*)section);
 		var entered = new ManualResetEventSlim();
@@ -63,7 +63,7 @@ public unsafe class RuntimeHelpersTests
 		Module1.DeleteCriticalSectionHandle(section);
 
 		Module1.FailNextCriticalSectionInitialization(8);
-		Assert.Equal(unchecked((int)0x80070008), Module1.EnterCriticalSectionChecked(section));
+		Assert.Equal(unchecked((int)0x80070008), Module1.InitializeCriticalSectionChecked(section));
 		Module1.delete(section, 40);
 	}
 

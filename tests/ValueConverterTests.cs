@@ -23,9 +23,9 @@ public unsafe class ValueConverterTests
 		Module1.FreeAString(&native);
 
 		IList<double> list = new List<double> { 1.5, -2, 3e10 }, empty = new List<double>(), back1 = null, back2 = null;
-		DoubleIteratorHandle h, copy, none;
-		Module1.ResetNativeHandle(&h);
-		Module1.ResetNativeHandle(&none);
+		DoubleListNative h, copy, none;
+		Module1.ResetNativeDoubleList(&h);
+		Module1.ResetNativeDoubleList(&none);
 		Module1.DoubleListToNative(ref list, &h, Disallow);
 		Module1.ResetAndCopyDoubleList(&copy, &h);
 		((double*)(*(NativeVector**)&h)->First)[0] = 99;
