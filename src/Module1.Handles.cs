@@ -349,7 +349,7 @@ internal partial class Module1
         if (handle != null)
         {
             DestructViewDisplayBackground(handle);
-            FreeViewDisplayBackground((void*)handle);
+            FreeViewDisplayBackground(handle);
         }
         *(long*)h = 0L;
     }
@@ -415,7 +415,7 @@ internal partial class Module1
         if (handle != null)
         {
             DestructRenderingQualitySettings(handle);
-            delete((void*)handle, 232ul);
+            delete(handle, 232ul);
         }
         *(long*)h = 0L;
     }
@@ -449,7 +449,7 @@ internal partial class Module1
         if (handle != null)
         {
             DestructRenderingImageExposureSettings(handle);
-            delete((void*)handle, 112ul);
+            delete(handle, 112ul);
         }
         *(long*)h = 0L;
     }
@@ -484,7 +484,7 @@ internal partial class Module1
         if (handle != null)
         {
             DestructFillGrid(handle);
-            FreeFillGrid((void*)handle);
+            FreeFillGrid(handle);
         }
         *(long*)h = 0L;
     }
@@ -528,7 +528,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPosition_Dispose_DirectContext3DVertexStreamPosition(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -561,7 +561,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPositionNormal_Dispose_DirectContext3DVertexStreamPositionNormal(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -594,7 +594,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPositionNormalColored_Dispose_DirectContext3DVertexStreamPositionNormalColored(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -627,7 +627,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DVertexStreamPositionColored_Dispose_DirectContext3DVertexStreamPositionColored(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -660,7 +660,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DIndexStreamTriangle_Dispose_DirectContext3DIndexStreamTriangle(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -693,7 +693,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DIndexStreamPoint_Dispose_DirectContext3DIndexStreamPoint(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -726,7 +726,7 @@ internal partial class Module1
         if (handle != null)
         {
             cs_wrapper_DirectContext3DIndexStreamLine_Dispose_DirectContext3DIndexStreamLine(handle);
-            delete((void*)handle, 24ul);
+            delete(handle, 24ul);
         }
         *(long*)h = 0L;
     }
@@ -945,7 +945,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe APIUnmanagedBoxes.TypeBoxHandle* AllocTypeHandle(APIUnmanagedBoxes.TypeBoxHandle* h, Type pObject)
     {
-        IntPtr pointer = (IntPtr)GCHandle.Alloc((object)pObject);
+        IntPtr pointer = (IntPtr)GCHandle.Alloc(pObject);
         *(long*)h = (long)pointer;
         return h;
     }
@@ -970,9 +970,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPosition_Dispose_DirectContext3DVertexStreamPosition(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>
@@ -984,9 +984,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPositionNormal_Dispose_DirectContext3DVertexStreamPositionNormal(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>
@@ -998,9 +998,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPositionNormalColored_Dispose_DirectContext3DVertexStreamPositionNormalColored(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>
@@ -1012,9 +1012,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DVertexStreamPositionColored_Dispose_DirectContext3DVertexStreamPositionColored(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>
@@ -1026,9 +1026,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DIndexStreamTriangle_Dispose_DirectContext3DIndexStreamTriangle(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>
@@ -1040,9 +1040,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DIndexStreamPoint_Dispose_DirectContext3DIndexStreamPoint(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>
@@ -1054,9 +1054,9 @@ internal partial class Module1
         cs_wrapper_DirectContext3DIndexStreamLine_Dispose_DirectContext3DIndexStreamLine(h);
         if ((flags & 1) != 0)
         {
-            delete((void*)h, 24ul);
+            delete(h, 24ul);
         }
-        return (void*)h;
+        return h;
     }
 
     /// <summary>

@@ -358,7 +358,7 @@ internal partial class Module1
     {
         // count is an element count, not a byte count. Each element is 8 bytes, so count 5 copies
         // 40 bytes. memmove is used, so the source and destination ranges may overlap.
-        memmove(toObj, fromObj, count * (ulong)8);
+        memmove(toObj, fromObj, count * 8);
     }
     internal static unsafe void* DestroyProxyLink(PatternPlacerLink* h, uint flags)
     {

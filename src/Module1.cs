@@ -29,7 +29,7 @@ internal unsafe partial class Module1
         // and values that are already failure HRESULTs keep their meaning. A positive code keeps
         // its low 16 bits under the 0x8007 prefix: 5 becomes 0x80070005 and 14 becomes 0x8007000E.
         return (int)(
-        ((int)x <= 0) ? x : (x & 0xFFFFu) | unchecked((uint)unchecked((int)0x80070000)));
+        ((int)x <= 0) ? x : (x & 0xFFFFu) | 0x80070000u);
     }
 
     internal static void ThrowIfFailed(int hr)
@@ -56,7 +56,7 @@ internal unsafe partial class Module1
             uint dw = GetLastError();
             // This is the same Win32-to-HRESULT mapping as HRESULT_FROM_WIN32 above. The method
             // returns 0 only when initialization succeeded.
-            hr = (int)(((int)dw <= 0) ? dw : (dw & 0xFFFFu) | unchecked((uint)unchecked((int)0x80070000)));
+            hr = (int)(((int)dw <= 0) ? dw : (dw & 0xFFFFu) | 0x80070000u);
         }
         return hr;
     }
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
         return h;
     }
 
-    internal static void* GetStaticInitializerPointer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { { return h; } ; }
+    internal static void* GetStaticInitializerPointer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { return h; }
 
     internal static void EnsureStringManagerInitialized() { InitializeNilString(); }
 
@@ -186,18 +186,17 @@ internal unsafe partial class Module1
         // to the same stop request.
         var _Other_state = ((std._Stop_state**)_Other)[0];
         ((std._Stop_state**)h)[0] = _Other_state;
-        std._Stop_state* _Locked_state = _Other_state;
         // The shared state's count goes up by one for the new holder. Relaxed ordering is enough
         // because _Other already holds a reference, so the state cannot be freed during the
         // increment. A null state means there is nothing to count.
-        if (_Locked_state != null) { AtomicFetchAdd((std.SmallStatusCode*)_Locked_state, 1, std.memory_order.memory_order_relaxed); };
+        if (_Other_state != null) { AtomicFetchAdd((std.SmallStatusCode*)_Other_state, 1, std.memory_order.memory_order_relaxed); }
         return h;
     }
 
     /// <summary>
     /// Returns the pointer whose value is larger. On a tie it returns _Left.
     /// </summary>
-    internal static ulong* MaxAddressOf(ulong* _Left, ulong* _Right) { return ((((ulong*)_Right)[0] <= ((ulong*)_Left)[0]) ? _Left : _Right); }
+    internal static ulong* MaxAddressOf(ulong* _Left, ulong* _Right) { return ((_Right[0] <= _Left[0]) ? _Left : _Right); }
 
     [SpecialName]
     internal unsafe static ReferenceCount*
@@ -352,14 +351,14 @@ internal unsafe partial class Module1
         // The source is nulled before the destination takes the pointer, so exactly one owner
         // holds the concept afterwards.
         var _Rawptr = ((OnDetachedField.OnDetachedFieldConcept**)_Right)[0];
-        ((OnDetachedField.OnDetachedFieldConcept**)_Right)[0] = ((OnDetachedField.OnDetachedFieldConcept*)null);
+        ((OnDetachedField.OnDetachedFieldConcept**)_Right)[0] = null;
         ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = _Rawptr;
         return h;
     }
 
     internal static std.OnDetachedFieldPtr* InitOnDetachedFieldPtrEmpty(std.OnDetachedFieldPtr* h, void* __unnamed001)
     {
-        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = ((OnDetachedField.OnDetachedFieldConcept*)null);
+        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = null;
         return h;
     }
 
@@ -370,7 +369,7 @@ internal unsafe partial class Module1
     internal static ulong GetAlignment8(AlignmentInfo* h) { return 8; }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasOnDetachedFieldConcept(std.OnDetachedFieldOwner* h) { return ((((OnDetachedField.OnDetachedFieldConcept**)h)[0] == null) ? (0) : (1)) != 0; }
+    internal static bool HasOnDetachedFieldConcept(std.OnDetachedFieldOwner* h) { return ((OnDetachedField.OnDetachedFieldConcept**)h)[0] != null; }
 
     internal static OnDetachedField.OnDetachedFieldConcept* GetOnDetachedFieldConcept(std.OnDetachedFieldOwner* h)
     {
@@ -384,19 +383,19 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns the pointer whose value is smaller. On a tie it returns _Left.
     /// </summary>
-    internal static ulong* MinAddressOf(ulong* _Left, ulong* _Right) { return ((((ulong*)_Right)[0] >= ((ulong*)_Left)[0]) ? _Left : _Right); }
+    internal static ulong* MinAddressOf(ulong* _Left, ulong* _Right) { return ((_Right[0] >= _Left[0]) ? _Left : _Right); }
 
     internal static std.OnDetachedFieldDeleter* IdentityOnDetachedFieldDeleter(std.OnDetachedFieldDeleter* _Arg) { return _Arg; }
 
     internal static std.OnDetachedFieldPair* ConstructOneThenVariadic(std.OnDetachedFieldPair* h, std._One_then_variadic_args_t __unnamed000, std.OnDetachedFieldDeleter* _Val1, OnDetachedField.OnDetachedFieldConcept** _Args2)
     {
-        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = ((OnDetachedField.OnDetachedFieldConcept**)_Args2)[0];
+        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = _Args2[0];
         return h;
     }
 
     internal static std.EmptyDeleterPair* ConstructZeroThenVariadic(std.EmptyDeleterPair* h, std._Zero_then_variadic_args_t __unnamed000)
     {
-        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = ((OnDetachedField.OnDetachedFieldConcept*)null);
+        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = null;
         return h;
     }
 
@@ -416,7 +415,7 @@ internal unsafe partial class Module1
     {
         // The pointer is released to the caller. The holder becomes null and will not delete it.
         var _Ptr = ((OnDetachedField.OnDetachedFieldConcept**)h)[0];
-        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = ((OnDetachedField.OnDetachedFieldConcept*)null);
+        ((OnDetachedField.OnDetachedFieldConcept**)h)[0] = null;
         return _Ptr;
     }
 
@@ -435,7 +434,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The maximum narrow string size is long.MaxValue characters.
     /// </summary>
-    internal static ulong GetNarrowStringStorageMaxSize(std.NarrowStringStorage* h) { return (((long)0x7FFFFFFFFFFFFFFFul)); }
+    internal static ulong GetNarrowStringStorageMaxSize(std.NarrowStringStorage* h) { return long.MaxValue; }
 
     [SpecialName]
     internal static std.NarrowCharAllocator* AssignNarrowCharAllocator(std.NarrowCharAllocator* h, std.NarrowCharAllocator* __unnamed001)
@@ -475,7 +474,7 @@ internal unsafe partial class Module1
         // caller's capacity therefore never counts the terminator: a capacity of 15 allocates 16
         // bytes.
         _Capacity[0] = _Capacity[0] + 1;
-        void* pUTemp = AllocateRawBytes(_Capacity[0] * 1);
+        void* pUTemp = AllocateRawBytes(_Capacity[0]);
         _Capacity[0] = _Capacity[0] - 1;
         return ((sbyte*)pUTemp);
     }
@@ -491,7 +490,7 @@ internal unsafe partial class Module1
         var _Newsize = _Capacity[0];
         // The length is checked before it is doubled so the byte count cannot wrap. For a capacity
         // of 15, the method allocates 16 chars, which is 32 bytes.
-        if (_Newsize > (((long)0x7FFFFFFFFFFFFFFFul))) ThrowBadArrayNewLength();
+        if (_Newsize > long.MaxValue) ThrowBadArrayNewLength();
         void* pUTemp = AllocateRawBytes(_Newsize * 2);
         _Capacity[0] = _Capacity[0] - 1;
         return ((char*)pUTemp);
@@ -511,7 +510,7 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static long GetLongMax() { return (((long)0x7FFFFFFFFFFFFFFFL)); }
+    internal static long GetLongMax() { return long.MaxValue; }
 
     internal static std.WideStringValue* IdentityWideStringValue(std.WideStringValue* _Val) { return _Val; }
 
@@ -572,7 +571,7 @@ internal unsafe partial class Module1
     /// There is no terminator slot here, because the count is the exact number of bytes. This
     /// differs from AllocateNarrowCharBuffer.
     /// </summary>
-    internal static sbyte* AllocateSbyteBuffer(std.NarrowCharAllocator* _Al, ulong* _Count) { return ((sbyte*)AllocateRawBytes(((ulong*)_Count)[0] * 1)); }
+    internal static sbyte* AllocateSbyteBuffer(std.NarrowCharAllocator* _Al, ulong* _Count) { return ((sbyte*)AllocateRawBytes(_Count[0])); }
 
     internal static sbyte** IdentitySbytePtrVal(sbyte** _Val) { return _Val; }
 
@@ -586,10 +585,10 @@ internal unsafe partial class Module1
 
     internal static char* AllocateCharBufferByCount(std.WideCharAllocator* _Al, ulong* _Count)
     {
-        var nsize = ((ulong*)_Count)[0];
+        var nsize = _Count[0];
         // The limit keeps nsize * 2 inside ulong. Any larger count throws before the
         // multiplication.
-        if (nsize > 9223372036854775807ul) ThrowBadArrayNewLength();
+        if (nsize > long.MaxValue) ThrowBadArrayNewLength();
         return ((char*)AllocateRawBytes(nsize * 2));
     }
 
@@ -623,7 +622,7 @@ internal unsafe partial class Module1
 
     internal static std.WideCharAllocator* CastWideStringPairToAllocatorAlt(std.WideStringPair* h) { return ((std.WideCharAllocator*)h); }
 
-    internal static ulong GetWideCharAllocatorMaxSize(std.WideCharAllocator* _Al) { return (((long)0x7FFFFFFFFFFFFFFFul)); }
+    internal static ulong GetWideCharAllocatorMaxSize(std.WideCharAllocator* _Al) { return long.MaxValue; }
 
     internal static void CopySbyteValueAlt(sbyte* _Left, sbyte* _Right) { _Left[0] = _Right[0]; }
 
@@ -643,15 +642,15 @@ internal unsafe partial class Module1
         if (_Bytes == 0) return null;
         // The path is chosen by size, so every deallocation here passes the same byte count that
         // was used to allocate. A different count could send the block to the wrong path.
-        if (_Bytes >= 4096 /*0x1000*/) return AllocateAligned(_Bytes);
-        { return @new(_Bytes); }
+        if (_Bytes >= 4096) return AllocateAligned(_Bytes);
+        return @new(_Bytes);
     }
 
     internal static char* AllocateWideAllocatorCharBuffer(std.WideCharAllocator* __unnamed000, ulong _Count)
     {
         // The same overflow guard applies: counts above long.MaxValue throw, so doubling cannot
         // wrap.
-        if (_Count > 9223372036854775807ul) ThrowBadArrayNewLength();
+        if (_Count > long.MaxValue) ThrowBadArrayNewLength();
         return ((char*)AllocateRawBytes(_Count * 2));
     }
 
@@ -660,7 +659,7 @@ internal unsafe partial class Module1
     internal static ulong ComputeCharByteCount(ulong _Bytes)
     {
         // The guard keeps the doubled byte count from overflowing ulong.
-        if (_Bytes > 9223372036854775807ul) ThrowBadArrayNewLength();
+        if (_Bytes > long.MaxValue) ThrowBadArrayNewLength();
         return _Bytes * 2;
     }
 
@@ -762,8 +761,7 @@ internal unsafe partial class Module1
     internal static void ConvertPointerToIntPtr(void* nativeObj, ref System.IntPtr managedObj, _api_proxytype_tag_implicit __unnamed002)
     {
         // This wraps the raw address only. The IntPtr does not own or free the native memory.
-        var hr = new System.IntPtr(nativeObj);
-        managedObj = hr;
+        managedObj = new System.IntPtr(nativeObj);
     }
 
     internal static void ConvertColorWithTransparencyToNative(Autodesk.Revit.Proxy.DB.ColorWithTransparencyProxy managedObj, ColorWithTransparency** nativeObj, ManagedProxyToNativeParameter convParam)
