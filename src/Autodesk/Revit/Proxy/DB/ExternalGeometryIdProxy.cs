@@ -30,16 +30,14 @@ namespace Autodesk.Revit.Proxy.DB
                 if (disposing)
                 {
                     // Managed code performs disposal
-                    ExternalGeometryId* natThisPtr = thisPtr;
-                    NativeMethods.ExternalGeometryId_Destroy(natThisPtr);
-                    UIFramework.EH.UnmanagedAllocationMonitor.__DoDisposeCheck(natThisPtr);
+                    NativeMethods.ExternalGeometryId_Destroy(thisPtr);
+                    UIFramework.EH.UnmanagedAllocationMonitor.__DoDisposeCheck(thisPtr);
                 }
                 else if (UIFramework.EH.ModelessHospice.get() != null)
                 {
                     // Garbage collector performing disposal: hand the native
                     // object to the discarded objects hospice for deletion.
                     DiscardedObjectsHospice* hospice = ControlledApplicationProxy.GetDiscardedObjectsHospice(UIFramework.EH.ModelessHospice.get());
-                    thisPtr = m_pOwnedObject;
                     NativeMethods.DiscardedObjectsHospice_AddDiscardedObject(hospice, thisPtr);
                 }
                 else if (RevitPlugin.RevitIsExiting())
@@ -47,12 +45,10 @@ namespace Autodesk.Revit.Proxy.DB
                     // If we are the garbage collector and we are currently
                     // disposing before the modules exit processing, we can
                     // just delete ourselves.
-                    thisPtr = m_pOwnedObject;
-                    ExternalGeometryId* natThisPtr = thisPtr;
-                    if (natThisPtr != null)
+                    if (thisPtr != null)
                     {
-                        NativeMethods.ExternalGeometryId_Destroy(natThisPtr);
-                        UIFramework.EH.UnmanagedAllocationMonitor.__DoDisposeCheck(natThisPtr);
+                        NativeMethods.ExternalGeometryId_Destroy(thisPtr);
+                        UIFramework.EH.UnmanagedAllocationMonitor.__DoDisposeCheck(thisPtr);
                     }
                 }
                 // Cleared on every path, including a finalizer run when there is no hospice and
