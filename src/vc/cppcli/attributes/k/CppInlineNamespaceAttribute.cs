@@ -1,8 +1,3 @@
-using vc.cppcli.attributes.k;
-using vc.cppcli.attributes.q;
-using System;
-using Microsoft.VisualBasic;
-
 namespace vc.cppcli.attributes.k
 {
     using System;

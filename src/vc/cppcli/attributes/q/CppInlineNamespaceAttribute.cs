@@ -1,8 +1,3 @@
-using Microsoft.VisualBasic;
-using System;
-using vc.cppcli.attributes.k;
-using vc.cppcli.attributes.q;
-
 namespace vc.cppcli.attributes.q
 {
     using System;
