@@ -286,7 +286,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the pointer unchanged.
     /// </summary>
-    internal static unsafe LinePatternSegmentListNative* IdentityPointer(LinePatternSegmentListNative* _Arg)
+    internal static unsafe LinePatternSegmentListNative* IdentityLinePatternSegmentList(LinePatternSegmentListNative* _Arg)
     {
         return _Arg;
     }
@@ -475,7 +475,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Disposes and then deletes through FillGrid_Delete. Null is skipped, and the handle is zeroed
+    /// Disposes and then deletes through FreeFillGrid. Null is skipped, and the handle is zeroed
     /// afterwards.
     /// </summary>
     internal static unsafe void DisposeFillGrid(FillGridHandle* h)
